@@ -34,7 +34,10 @@ namespace ImageTools
            
 
             // Copying the input DPI keeps the physical size scaling in step with the pixel size.
-            outputBitmap.SetResolution(inputImage.HorizontalResolution, inputImage.VerticalResolution);
+            // libgdiplus reports 0 DPI for new bitmaps and JPEGs without a density, and
+            // SetResolution refuses 0, so such an input keeps the default resolution.
+            if (inputImage.HorizontalResolution > 0 && inputImage.VerticalResolution > 0)
+                outputBitmap.SetResolution(inputImage.HorizontalResolution, inputImage.VerticalResolution);
             Graphics g = Graphics.FromImage((Image)outputBitmap);
             g.InterpolationMode = interpolation;
             // The source rectangle covers the whole input, so the full picture is stretched into
