@@ -60,11 +60,11 @@ namespace PersonalOrganizer
             myDb = database;
             // Each icon is loaded from the images folder under the startup path when the form is
             // constructed. A missing file makes the Bitmap constructor throw, and the form is not
-            // created.
-            noPictureIcon = new Bitmap(Application.StartupPath + @"\images\no_image_icon.bmp");
-            pictureIcon = new Bitmap(Application.StartupPath + @"\images\sm_image_icon.bmp");
-            memoIcon = new Bitmap(Application.StartupPath + @"\images\sm_memo_icon.bmp");
-            noMemoIcon = new Bitmap(Application.StartupPath + @"\images\no_memo_icon.bmp");
+            // created. The paths use forward slashes, which GDI+ on Mono needs as well.
+            noPictureIcon = new Bitmap(Application.StartupPath + "/images/no_image_icon.bmp");
+            pictureIcon = new Bitmap(Application.StartupPath + "/images/sm_image_icon.bmp");
+            memoIcon = new Bitmap(Application.StartupPath + "/images/sm_memo_icon.bmp");
+            noMemoIcon = new Bitmap(Application.StartupPath + "/images/no_memo_icon.bmp");
         }
 
         private void DatabaseForm_Load(object sender, EventArgs e)
@@ -383,7 +383,9 @@ namespace PersonalOrganizer
             //So the user will see naturally how the database was left.
             myDb.SortDatabase();
 
-            //Set the datatable as the grid control source
+            //Set the datatable as the grid control source. Only the columns added below are
+            //shown: Mono would otherwise generate the bound columns again once the grid is shown.
+            dataGridView1.AutoGenerateColumns = false;
             dataGridView1.DataSource = myDb.Table;
 
             //Clear out the old column in the control
@@ -817,7 +819,7 @@ namespace PersonalOrganizer
                     else
                         dataGridView1[columnIndex, rowIndex].ErrorText = "";
                     break;
-                case Column.DataType.Url:
+                case Column.DataType.HyperLink:
                     if (!Regex.IsMatch(value, RegularExpresssions.UrlRegEx))
                     {
                         dataGridView1[columnIndex, rowIndex].ErrorText = "Invalid web link.  Example: http://www.google.com";
@@ -861,7 +863,7 @@ namespace PersonalOrganizer
             }
 
             //Custom Regular Expression
-            if (column.ColumnType == Column.DataType.RegEx && !Regex.IsMatch(value, column.ValidationRule))
+            if (column.ColumnType == Column.DataType.Text && !Regex.IsMatch(value, column.ValidationRule))
             {
                 dataGridView1[columnIndex, rowIndex].ErrorText = "Does not meet validation rule.";
                 return false;  //Value is not valid

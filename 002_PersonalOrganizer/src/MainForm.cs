@@ -696,10 +696,12 @@ namespace PersonalOrganizer
                 else 
                 {
                     // An unregistered copy closes once the remaining days reach zero or less,
-                    // after the registration dialog has been dismissed.
+                    // after the registration dialog has been dismissed. The startup screen is
+                    // not shown then: on Mono, Exit has already disposed this form.
                     if (trialDays < 1)
                     {
                         Application.Exit();
+                        return;
                     }
                 }
             }
@@ -1170,9 +1172,9 @@ namespace PersonalOrganizer
             if (File.Exists(stTempFile))
             {
                 // The bundled example is copied into the save folder, and this call throws if a
-                // file already exists there; the bundled path is then the one opened.
+                // file already exists there; the copy is then the one opened.
                 File.Copy(stTempFile, usTempFile);
-                loadDb(stTempFile);        
+                loadDb(usTempFile);        
                 return;
             }
             ErrorBox("Unable to locate " + templateFile);

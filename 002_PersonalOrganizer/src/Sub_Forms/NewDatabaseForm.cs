@@ -88,13 +88,13 @@ namespace PersonalOrganizer.Sub_Forms
             }
 
             // After every control is shown, those that do not apply to the chosen type are hidden
-            // again. Date, time and hyperlink types have no validation rule. Memo and Pict also
+            // again. Date, time and hyperlink types have no validation rule. Memo and Picture also
             // have no default value, required flag or report flag.
             switch (cmBox_Type.Text)
             {
                 case "Currency":
                 case "Float":
-                case "Numb":
+                case "Number":
                 case "Text":    
                     break;
 
@@ -127,7 +127,7 @@ namespace PersonalOrganizer.Sub_Forms
                     lbl_DefaultValue.Visible = false;
                     break;
 
-                case "Pict":
+                case "Picture":
                     tBox_ValidationRule.Visible = false;
                     lbl_ValidationRule.Visible = false;
                     chBox_IncludeInReport.Visible = false;
@@ -180,7 +180,7 @@ namespace PersonalOrganizer.Sub_Forms
             tBox_ColumnName.Text = selectedColumn.Name;
             tBox_ValidationRule.Text = selectedColumn.ValidationRule;
             tBox_DefaultValue.Text = selectedColumn.DefaultValue;
-            cmBox_Type.SelectedItem = ((Column.DataType)selectedColumn.ColumnType).ToString();
+            cmBox_Type.SelectedItem = (Column.DataType)selectedColumn.ColumnType;
             chBox_Required.Checked = selectedColumn.Required;
             chBox_IncludeInReport.Checked = selectedColumn.IncludeInReport;
 
@@ -194,19 +194,19 @@ namespace PersonalOrganizer.Sub_Forms
 
             if (selectedColumn != null)
             {
-                // Type changes are only restricted once the table holds rows. Memo and Pict
-                // columns cannot become another type, and no other column can become Memo or Pict.
+                // Type changes are only restricted once the table holds rows. Memo and Picture
+                // columns cannot become another type, and no other column can become Memo or Picture.
                 // When refused, the combo box is set back to the current type.
                 if (localDatabase.Table.Rows.Count > 0)
                 {
                     if (selectedColumn.ColumnType != newType)
                     {
-                        if ((selectedColumn.ColumnType == Column.DataType.Memo || selectedColumn.ColumnType == Column.DataType.Pict))
+                        if ((selectedColumn.ColumnType == Column.DataType.Memo || selectedColumn.ColumnType == Column.DataType.Picture))
                         {
                             MessageBox.Show("You cannot change a picture or memo column to a different type.");
                             cmBox_Type.SelectedItem = selectedColumn.ColumnType;
                         }
-                        else if (newType == Column.DataType.Pict || newType == Column.DataType.Memo)
+                        else if (newType == Column.DataType.Picture || newType == Column.DataType.Memo)
                         {
                             MessageBox.Show("You can only create memo and picture columns in a new database");
                             cmBox_Type.SelectedItem = selectedColumn.ColumnType;
@@ -515,12 +515,12 @@ namespace PersonalOrganizer.Sub_Forms
                     break;
                 case Column.DataType.Memo:
                     break;
-                case Column.DataType.Numb:
+                case Column.DataType.Number:
 
                     if(!int.TryParse(defaultValue, out testInt))
                         return false;
                     break;
-                case Column.DataType.Pict:
+                case Column.DataType.Picture:
                     break;
                 case Column.DataType.Email:
 
@@ -534,7 +534,7 @@ namespace PersonalOrganizer.Sub_Forms
                     break;
             }
 
-            // Types without a case here, such as Text, Memo and Pict, accept any default value.
+            // Types without a case here, such as Text, Memo and Picture, accept any default value.
             return true;
         }
 
