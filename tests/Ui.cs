@@ -137,14 +137,46 @@ static class Ui
         return text != null ? (string)text.GetValue(f) : f.Text;
     }
 
+    const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+    // A field of the object, declared on its class or on a base class
     public static T Get<T>(object o, string name)
     {
-        return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        for (Type t = o.GetType(); ; t = t.BaseType)
+        {
+            FieldInfo field = t.GetField(name, any | BindingFlags.DeclaredOnly);
+            if (field != null)
+                return (T)field.GetValue(o);
+        }
     }
 
     public static object Call(object o, string name, params object[] args)
     {
-        return o.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        try { return o.GetType().GetMethod(name, any).Invoke(o, args); }
+        catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
+    }
+
+    // Answers an open or save file dialog with this path
+    public static Action<Form> ChooseFile(string path)
+    {
+        return f =>
+        {
+            object dialog = Get<object>(f, "owner");
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Get<Button>(dialog, "openSaveButton").PerformClick();
+        };
+    }
+
+    // Answers a message box with its button of this result, and keeps its text
+    public static Action<Form> Message(DialogResult button, Action<string> seen)
+    {
+        return f =>
+        {
+            seen(Text(f));
+            foreach (Button b in Get<Button[]>(f, "buttons"))
+                if (b != null && b.DialogResult == button)
+                    b.PerformClick();
+        };
     }
 
     public static void Click(object form, string name)
@@ -172,6 +204,14 @@ static class Ui
     public static string Key
     {
         get { using (MainForm main = new MainForm()) return Get<string>(main, "regFileKey"); }
+    }
+
+    // A first start: the trial dialog is continued and the startup screen closed
+    public static MainForm StartFresh()
+    {
+        Install(new DateTime(1980, 7, 28));
+        Answer(f => Click(f, "btnContinue"), f => Click(f, "btnClose"));
+        return Start();
     }
 
     // Starts the program as its Main does, and returns once the start-up dialogs are answered

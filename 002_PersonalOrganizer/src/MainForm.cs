@@ -1213,12 +1213,12 @@ namespace PersonalOrganizer
                 // shows the unlocked icon.
                 if (dbPassForm.NewPassword != "")
                 {
-                    this.setDatabasePasswordToolStripMenuItem.Text = "Set Database Password";
+                    this.setDatabasePasswordToolStripMenuItem.Text = "Change Database Password";
                     tsBtnPassword.Image = PersonalOrganizer.Properties.Resources.Lock;
                 }
                 else 
                 {
-                    this.setDatabasePasswordToolStripMenuItem.Text = "Change Database Password";
+                    this.setDatabasePasswordToolStripMenuItem.Text = "Set Database Password";
                     tsBtnPassword.Image = PersonalOrganizer.Properties.Resources.Unlock;
                 }
             }
