@@ -65,10 +65,7 @@ static class Ui
     {
         Thread thread = new Thread(() =>
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) => tick();
-            timer.Start();
+            startTimer();
             try { body(); }
             catch (Exception ex) { failure = failure ?? ex; }
             finally
@@ -105,12 +102,26 @@ static class Ui
         return forms;
     }
 
+    // A timer does not tick again while its handler runs, so each answer gets a new one: the
+    // dialogs that the answer opens are answered from inside it.
+    static System.Windows.Forms.Timer timer;
+
+    static void startTimer()
+    {
+        timer = new System.Windows.Forms.Timer();
+        timer.Interval = 50;
+        timer.Tick += (s, e) => tick();
+        timer.Start();
+    }
+
     static void tick()
     {
         foreach (Form f in openForms())
         {
             if (!f.Modal || !f.Visible || !seen.Add(f))
                 continue;
+            timer.Stop();
+            startTimer();
             try
             {
                 if (answers.Count == 0)
@@ -167,15 +178,13 @@ static class Ui
         };
     }
 
-    // Answers a message box with its button of this result, and keeps its text
+    // Answers a message box with the button of this result, and keeps its text
     public static Action<Form> Message(DialogResult button, Action<string> seen)
     {
         return f =>
         {
             seen(Text(f));
-            foreach (Button b in Get<Button[]>(f, "buttons"))
-                if (b != null && b.DialogResult == button)
-                    b.PerformClick();
+            f.DialogResult = button;
         };
     }
 

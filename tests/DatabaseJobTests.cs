@@ -1,0 +1,226 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ciDatabase;
+using PersonalOrganizer;
+using PersonalOrganizer.Sub_Forms;
+using Xunit;
+
+// P3-P10, P13, P14, P16 through MainForm's menus, the real DatabaseForm and its dialogs
+[Collection("Program")]
+public class DatabaseJobTests
+{
+    static readonly object[][] friends =
+    {
+        new object[] { "Name", Column.DataType.Text, "" },
+        new object[] { "Age", Column.DataType.Number, "x > 0 and x < 100" },
+        new object[] { "Born", Column.DataType.Date, "" },
+        new object[] { "Mail", Column.DataType.Email, "" },
+        new object[] { "Photo", Column.DataType.Picture, "" },
+        new object[] { "Notes", Column.DataType.Memo, "" },
+    };
+
+    // Fills NewDatabaseForm as a user does: the name, then each column added and typed in
+    static void design(Form f, string name, params object[][] columns)
+    {
+        Ui.Get<TextBox>(f, "tBox_DatabaseName").Text = name;
+        foreach (object[] c in columns)
+        {
+            Ui.Click(f, "btn_AddColumn");
+            Ui.Get<TextBox>(f, "tBox_ColumnName").Text = (string)c[0];
+            Ui.Get<ComboBox>(f, "cmBox_Type").SelectedItem = c[1];
+            Ui.Get<TextBox>(f, "tBox_ValidationRule").Text = (string)c[2];
+        }
+    }
+
+    static string temp(string name)
+    {
+        return Path.Combine(Path.GetTempPath(), "po-" + Guid.NewGuid().ToString("N") + "-" + name);
+    }
+
+    static DatabaseForm child(MainForm main) { return (DatabaseForm)main.ActiveMdiChild; }
+
+    static DataGridView grid(DatabaseForm df) { return Ui.Get<DataGridView>(df, "dataGridView1"); }
+
+    // A new database made from the menu, with rows added as the grid's table rows
+    static DatabaseForm create(MainForm main, string name, object[][] columns, params object[][] rows)
+    {
+        Ui.Answer(f => { design(f, name, columns); Ui.Click(f, "btnSave"); });
+        Ui.Click(main, "msItemNewDatabase");
+        DatabaseForm df = child(main);
+        foreach (object[] row in rows)
+            df.ActiveDatabase.Table.Rows.Add(row);
+        return df;
+    }
+
+    [Fact]
+    public void NewDatabaseHasTheTypedColumns()
+    {
+        Database db = null;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            db = create(main, "Friends", friends).ActiveDatabase;
+            main.Dispose();
+        });
+        Assert.Equal("Friends", db.DatabaseName);
+        Assert.Equal(friends.Select(c => c[0]), db.Columns.Select(c => c.Name));
+        Assert.Equal(friends.Select(c => c[1]), db.Columns.Select(c => (object)c.ColumnType));
+        Assert.Equal("x > 0 and x < 100", db.Columns[1].ValidationRule);
+        Assert.Equal(friends.Select(c => c[0]), db.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+    }
+
+    [Fact]
+    public void NewDatabaseRefusesMistakes()
+    {
+        List<string> said = new List<string>();
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            Action<Form> message = Ui.Message(DialogResult.OK, said.Add);
+            Ui.Answer(f =>
+            {
+                Ui.Click(f, "btnSave");
+                Ui.Get<TextBox>(f, "tBox_DatabaseName").Text = "Mistakes";
+                Ui.Click(f, "btnSave");
+                design(f, "Mistakes", friends[0], friends[1]);
+                ListBox columns = Ui.Get<ListBox>(f, "lBox_Columns");
+                columns.SelectedIndex = 0;
+                Ui.Get<TextBox>(f, "tBox_ColumnName").Text = "age";
+                columns.SelectedIndex = 1;
+                Ui.Get<TextBox>(f, "tBox_DefaultValue").Text = "many";
+                Ui.Click(f, "btnSave");
+                Ui.Get<TextBox>(f, "tBox_DefaultValue").Text = "";
+                Ui.Get<TextBox>(f, "tBox_ValidationRule").Text = "x >";
+                Ui.Click(f, "btnSave");
+                Ui.Click(f, "btnCancel");
+            }, message, message, message, message, message);
+            Ui.Click(main, "msItemNewDatabase");
+            Assert.Null(main.ActiveMdiChild);
+            main.Dispose();
+        });
+        Assert.Equal(new[] { "Database must be given a name.", "Database must contain at least 1 column.",
+            "A column with that name already exists.", "The default value for column 'Age' is not valid.",
+            "The validation rule for column 'Age' is not valid." }, said);
+    }
+
+    // A database made in code, opened in a window of the program as CreateNewDB opens one
+    static DatabaseForm open(MainForm main, object[][] columns, params object[][] rows)
+    {
+        Database db = new Database("Test");
+        foreach (object[] c in columns)
+        {
+            Column column = new Column();
+            column.Name = (string)c[0];
+            column.ColumnType = (Column.DataType)c[1];
+            column.ValidationRule = (string)c[2];
+            column.Required = c.Length > 3;
+            column.IncludeInReport = true;
+            db.AddColumn(column);
+        }
+        foreach (object[] row in rows)
+            db.Table.Rows.Add(row);
+        DatabaseForm df = new DatabaseForm(db);
+        df.MdiParent = main;
+        df.Show();
+        return df;
+    }
+
+    [Fact]
+    public void CellsAreValidatedByType()
+    {
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            DatabaseForm df = open(main, new[]
+            {
+                new object[] { "Text", Column.DataType.Text, "^[A-Z]", true },
+                new object[] { "Number", Column.DataType.Number, "x > 5 and x < 10" },
+                new object[] { "Float", Column.DataType.Float, "" },
+                new object[] { "Currency", Column.DataType.Currency, "" },
+                new object[] { "Date", Column.DataType.Date, "" },
+                new object[] { "DateTime", Column.DataType.DateTime, "" },
+                new object[] { "Time", Column.DataType.Time, "" },
+                new object[] { "Email", Column.DataType.Email, "" },
+                new object[] { "Link", Column.DataType.HyperLink, "" },
+            }, new object[9]);
+            Func<int, string, string> check = (column, value) =>
+            {
+                bool valid = (bool)Ui.Call(df, "validateCell", column, 0, value);
+                string error = grid(df)[column, 0].ErrorText;
+                Assert.Equal(valid, error == "");
+                return error;
+            };
+            Assert.Equal("Required", check(0, ""));
+            Assert.Equal("Does not meet validation rule.", check(0, "bob"));
+            Assert.Equal("", check(0, "Bob"));
+            Assert.Equal("Invalid number.  Example: 56", check(1, "7.5"));
+            Assert.Equal("Does not meet validation rule.", check(1, "12"));
+            Assert.Equal("", check(1, "7"));
+            Assert.Equal("Invalid floating point number.  Example: 3.1415926", check(2, "pi"));
+            Assert.Equal("", check(2, "3.14"));
+            Assert.Equal("Invalid curency value.  Example: 1299.99", check(3, "$x"));
+            Assert.Equal("", check(3, "12.50"));
+            Assert.StartsWith("Invalid date format.", check(4, "someday"));
+            DateTime when = new DateTime(2007, 10, 12, 21, 5, 33);
+            string typed = when.ToString("yyyy-MM-dd HH:mm:ss");
+            Assert.Equal("", check(4, typed));
+            Assert.Equal("", check(5, typed));
+            Assert.Equal("", check(6, typed));
+            Assert.Equal(new object[] { when.ToShortDateString(), when.ToShortDateString() + " " + when.ToShortTimeString(), when.ToShortTimeString() },
+                df.ActiveDatabase.Table.Rows[0].ItemArray.Skip(4).Take(3));
+            Assert.Equal("Invalid email.  Example: john.doe@domain.com", check(7, "john"));
+            Assert.Equal("", check(7, "john.doe@domain.com"));
+            Assert.Equal("Invalid web link.  Example: http://www.google.com", check(8, "www example"));
+            Assert.Equal("", check(8, "http://www.example.com/page"));
+            main.Dispose();
+        });
+    }
+
+    [Fact]
+    public void RecordsAreNavigatedAndKeepPicturesAndMemos()
+    {
+        string picture = temp("face.png");
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(8, 8))
+            bmp.Save(picture);
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            DatabaseForm df = open(main, new[]
+            {
+                new object[] { "Name", Column.DataType.Text, "" },
+                new object[] { "Photo", Column.DataType.Picture, "" },
+                new object[] { "Notes", Column.DataType.Memo, "" },
+            }, new object[] { "Ann", null, null }, new object[] { "Bob", null, null }, new object[] { "Cy", null, null });
+            Label label = Ui.Get<Label>(df, "lblRecords");
+            PictureControl pictures = Ui.Get<PictureControl>(df, "pictureControl1");
+            MemoControl memos = Ui.Get<MemoControl>(df, "memoControl1");
+            Ui.Click(df, "btnGoToLastRecord");
+            Assert.Equal("Record 3 of 3", label.Text);
+            Assert.False(Ui.Get<Button>(df, "btnGoToNextRecord").Enabled);
+            Ui.Click(df, "btnGoToFirstRecord");
+            Ui.Click(df, "btnGoToNextRecord");
+            Assert.Equal("Record 2 of 3", label.Text);
+
+            Ui.Answer(Ui.ChooseFile(picture));
+            Ui.Click(pictures, "btnLoadPicture");
+            Ui.Get<TextBox>(memos, "tBoxMemo").Text = "likes tea";
+            DataRow bob = df.ActiveDatabase.Table.Rows[1];
+            Assert.IsType<System.Drawing.Bitmap>(bob["Photo"]);
+            Assert.Equal("likes tea", bob["Notes"]);
+
+            Ui.Click(df, "btnGoToPreviousRecord");
+            Assert.Equal("Record 1 of 3", label.Text);
+            Assert.Equal("", memos.Text);
+            Assert.Null(Ui.Get<PictureBox>(pictures, "pictureBox").Image);
+            Ui.Click(df, "btnGoToNextRecord");
+            Assert.Equal("likes tea", memos.Text);
+            Assert.NotNull(Ui.Get<PictureBox>(pictures, "pictureBox").Image);
+            main.Dispose();
+        });
+    }
+}
