@@ -1058,10 +1058,10 @@ namespace PersonalOrganizer
             {
                 //get default browser from regestry
                 regKey = Registry.ClassesRoot.OpenSubKey(@"HTTP\shell\open\command", false);
-                // The registry command is lowercased and cut just after the last ".exe", dropping
-                // arguments; for example the value "c:\app\browser.exe" %1 becomes
-                // "c:\app\browser.exe (the leading quote stays).
-                browser = regKey.GetValue(null).ToString().ToLower();
+                // The registry command is lowercased, stripped of a leading quote and cut just after
+                // the last ".exe", dropping the closing quote and arguments; for example the value
+                // "c:\app\browser.exe" %1 becomes c:\app\browser.exe.
+                browser = regKey.GetValue(null).ToString().ToLower().TrimStart('"');
                 if (!browser.EndsWith("exe"))
                 {
                     //get rid of all the stuff we don't want.
