@@ -223,4 +223,93 @@ public class DatabaseJobTests
             main.Dispose();
         });
     }
+
+    static readonly object[][] people =
+    {
+        new object[] { "Name", Column.DataType.Text, "" },
+        new object[] { "Age", Column.DataType.Number, "" },
+        new object[] { "Born", Column.DataType.Date, "" },
+    };
+
+    static object[][] rows(Database db)
+    {
+        return db.Table.Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray();
+    }
+
+    [Fact]
+    public void SavedDatabasesOpenAgainFromRecentFiles()
+    {
+        string path = temp("people.cdb"), copy = temp("copy.cdb");
+        string asked = null;
+        object[][] saved = null, reopened = null;
+        string[] recent = null;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            DatabaseForm df = create(main, "People", people, new object[] { "Ann", "30", "1/2/1990" });
+            Ui.Answer(Ui.Message(DialogResult.Cancel, t => asked = t));
+            df.Close();
+            Assert.Same(df, main.ActiveMdiChild);
+            Ui.Answer(Ui.ChooseFile(path));
+            Ui.Click(main, "msItemSaveDatabase");
+            saved = rows(df.ActiveDatabase);
+            df.Close();
+            Assert.Null(main.ActiveMdiChild);
+            Ui.Get<ToolStripMenuItem>(main, "msItemRecentFiles").DropDownItems[0].PerformClick();
+            reopened = rows(child(main).ActiveDatabase);
+            Ui.Answer(Ui.ChooseFile(copy));
+            Ui.Click(main, "msItemSaveDatabaseAs");
+            recent = main.MainSettings.RecentFiles;
+            main.Dispose();
+        });
+        Assert.Equal("Save changes before closing People?", asked);
+        Assert.Equal(saved, reopened);
+        Assert.Equal(new[] { copy, path, "", "", "" }, recent);
+        Database copied = new Database("copy");
+        Assert.True(copied.LoadStorageIntoDatabase(Database.LoadFileIntoStorage(copy)));
+        Assert.Equal(saved, rows(copied));
+    }
+
+    // Opens a saved file as File > Open does, answering each password prompt in turn
+    static void answerOpen(string path, params string[] passwords)
+    {
+        Ui.Answer(Ui.ChooseFile(path));
+        foreach (string password in passwords)
+            Ui.Answer(f => { Ui.Get<TextBox>(f, "tBoxPassword").Text = password; Ui.Click(f, "btnOK"); });
+    }
+
+    [Fact]
+    public void PasswordIsAskedWhenOpening()
+    {
+        string path = temp("secret.cdb"), refused = null, menu = null;
+        bool opened = false;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            DatabaseForm df = create(main, "Secret", people, new object[] { "Ann", "30", "" });
+            Ui.Answer(f =>
+            {
+                Ui.Get<TextBox>(f, "tBoxNewPassword").Text = "s3cret";
+                Ui.Get<TextBox>(f, "tBoxConfirmPassword").Text = "s3cret";
+                Ui.Click(f, "btnOK");
+            }, Ui.ChooseFile(path));
+            Ui.Click(main, "setDatabasePasswordToolStripMenuItem");
+            menu = Ui.Get<ToolStripMenuItem>(main, "setDatabasePasswordToolStripMenuItem").Text;
+            Ui.Click(main, "msItemSaveDatabase");
+            df.Close();
+            answerOpen(path, "wrong", "s3cret");
+            Ui.Click(main, "msItemOpenDatabase");
+            opened = child(main).ActiveDatabase.Table.Rows.Count == 1;
+            child(main).Close();
+            answerOpen(path, "a", "b", "c");
+            Ui.Answer(Ui.Message(DialogResult.OK, t => refused = t));
+            Ui.Click(main, "msItemOpenDatabase");
+            Assert.Null(main.ActiveMdiChild);
+            main.Dispose();
+        });
+        Assert.Equal("Change Database Password", menu);
+        Assert.True(opened);
+        Assert.True(Database.LoadFileIntoStorage(path).Encrypted);
+        Assert.Equal("Unable to unlock database after 3 attempts.", refused);
+    }
 }

@@ -77,7 +77,7 @@ static class Ui
         });
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
-        Assert.True(thread.Join(120000), "the test's windows did not finish");
+        Assert.True(thread.Join(30000), "the test's windows did not finish");
         Exception error = failure;
         string[] extra = unexpected.ToArray();
         int left = answers.Count;
@@ -120,6 +120,8 @@ static class Ui
         {
             if (!f.Modal || !f.Visible || !seen.Add(f))
                 continue;
+            // A file dialog shows the same window each time, so a closed window counts as new again
+            f.VisibleChanged += (s, e) => { if (!f.Visible) seen.Remove(f); };
             timer.Stop();
             startTimer();
             try
@@ -167,14 +169,23 @@ static class Ui
         catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
     }
 
-    // Answers an open or save file dialog with this path
+    // Answers an open or save file dialog with this path. The dialog lists its folder in the
+    // background first: Mono's dialog hangs when it is closed before the list is done.
     public static Action<Form> ChooseFile(string path)
     {
         return f =>
         {
             object dialog = Get<object>(f, "owner");
+            for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(20))
+            {
+                Application.DoEvents();
+                Thread lister = Get<Thread>(Get<object>(dialog, "vfs"), "worker");
+                if (lister == null || !lister.IsAlive)
+                    break;
+            }
             Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
             Get<Button>(dialog, "openSaveButton").PerformClick();
+
         };
     }
 
