@@ -118,7 +118,7 @@ namespace PersonalOrganizer.Sub_Forms
             }
 
             float columnWidth = (float)bounds.Width / printColumns.Count;
-            float rowHeight = rowFont.GetHeight(100F) + 4;
+            float rowHeight = rowFont.GetHeight(100F) + 8;
             float headerHeight = headerFont.GetHeight(100F) + 4;
 
             StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
@@ -173,6 +173,9 @@ namespace PersonalOrganizer.Sub_Forms
             try
             {
                 printingOnMono = Type.GetType("Mono.Runtime") != null;
+                // Mono's preview control leaves its preview controller on the document, which
+                // would only make preview pages again.
+                printDocument.PrintController = new StandardPrintController();
                 printDocument.Print();
             }
             catch (Exception ex)
