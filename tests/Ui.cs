@@ -169,23 +169,26 @@ static class Ui
         catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
     }
 
-    // Answers an open or save file dialog with this path. The dialog lists its folder in the
-    // background first: Mono's dialog hangs when it is closed before the list is done.
+    // Answers an open or save file dialog with this path, once the dialog has listed its folder:
+    // Mono's dialog hangs when it is closed while its list is still being filled.
     public static Action<Form> ChooseFile(string path)
     {
         return f =>
         {
             object dialog = Get<object>(f, "owner");
-            for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(20))
+            DateTime start = DateTime.Now;
+            System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer();
+            wait.Interval = 100;
+            wait.Tick += (s, e) =>
             {
-                Application.DoEvents();
                 Thread lister = Get<Thread>(Get<object>(dialog, "vfs"), "worker");
-                if (lister == null || !lister.IsAlive)
-                    break;
-            }
-            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-            Get<Button>(dialog, "openSaveButton").PerformClick();
-
+                if (DateTime.Now < start.AddSeconds(0.5) || (lister != null && lister.IsAlive))
+                    return;
+                wait.Stop();
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            };
+            wait.Start();
         };
     }
 
