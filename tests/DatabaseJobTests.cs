@@ -312,4 +312,184 @@ public class DatabaseJobTests
         Assert.True(Database.LoadFileIntoStorage(path).Encrypted);
         Assert.Equal("Unable to unlock database after 3 attempts.", refused);
     }
+
+    [Fact]
+    public void TemplatesMakeEmptyDatabasesWithTheSameColumns()
+    {
+        string path = temp("people.cdt");
+        Database made = null;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            create(main, "People", people, new object[] { "Ann", "30", "" });
+            Ui.Answer(Ui.ChooseFile(path), Ui.ChooseFile(path));
+            Ui.Click(main, "msItemSaveTemplate");
+            Ui.Click(main, "msItemNewDatabaseFromTemplate");
+            made = child(main).ActiveDatabase;
+            main.Dispose();
+        });
+        Assert.Equal("People", made.DatabaseName);
+        Assert.Equal(people.Select(c => c[0]), made.Columns.Select(c => c.Name));
+        Assert.Equal(Column.DataType.Date, made.Columns[2].ColumnType);
+        Assert.Equal(0, made.Table.Rows.Count);
+    }
+
+    [Fact]
+    public void CsvFilesAreImportedAndExported()
+    {
+        string csv = temp("in.csv"), export = temp("out.csv"), said = null;
+        string text = "Name,Note\r\n\"Smith, Ann\",\"said \"\"hi\"\"\r\ntwice\"\r\nBob,\r\n";
+        File.WriteAllText(csv, text);
+        Database imported = null;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            Ui.Answer(Ui.ChooseFile(csv));
+            Ui.Click(main, "msItemImportCsvFile");
+            imported = child(main).ActiveDatabase;
+            Ui.Answer(Ui.ChooseFile(export), Ui.Message(DialogResult.OK, t => said = t));
+            Ui.Click(main, "msItemExportDatabase");
+            main.Dispose();
+        });
+        Assert.Equal("Imported Database", imported.DatabaseName);
+        Assert.Equal(new[] { "Name", "Note" }, imported.Columns.Select(c => c.Name));
+        Assert.Equal(new object[] { "Smith, Ann", "said \"hi\"\r\ntwice" }, imported.Table.Rows[0].ItemArray);
+        Assert.Equal("Export Complete.", said);
+        Assert.Equal(text, File.ReadAllText(export));
+    }
+
+    static string[] names(DatabaseForm df)
+    {
+        return df.ActiveDatabase.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray();
+    }
+
+    [Fact]
+    public void SortingByDialogAndHeaderClicks()
+    {
+        string refused = null;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            DatabaseForm df = create(main, "People", people, new object[] { "Cy", "9", "3/1/2001" },
+                new object[] { "ann", "10", "1/2/1990" }, new object[] { "Bob", "100", "12/31/1995" });
+            Ui.Answer(f =>
+            {
+                Ui.Get<ComboBox>(f, "cmBoxColumns").SelectedIndex = 1;
+                Ui.Get<RadioButton>(f, "rBtnDescending").Checked = true;
+                Ui.Click(f, "btnOK");
+            });
+            Ui.Click(main, "msItemSortDatabase");
+            Assert.Equal(new[] { "Bob", "ann", "Cy" }, names(df));
+            Action<int> header = column => Ui.Call(df, "dataGridView1_ColumnHeaderMouseClick", grid(df),
+                new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            header(2);
+            Assert.Equal(new[] { "ann", "Bob", "Cy" }, names(df));
+            header(2);
+            Assert.Equal(new[] { "Cy", "Bob", "ann" }, names(df));
+            header(0);
+            Assert.Equal(new[] { "ann", "Bob", "Cy" }, names(df));
+            grid(df)[1, 0].ErrorText = "Invalid number.  Example: 56";
+            Ui.Answer(Ui.Message(DialogResult.OK, t => refused = t));
+            header(1);
+            Assert.Equal(new[] { "ann", "Bob", "Cy" }, names(df));
+            main.Dispose();
+        });
+        Assert.Equal("Validation Errors", refused);
+    }
+
+    [Fact]
+    public void SearchMarksMatchingRowsUntilCleared()
+    {
+        List<int[]> marks = new List<int[]>();
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            DatabaseForm df = create(main, "People", people, new object[] { "Ann", "30", "" },
+                new object[] { "ANNA", "30", "" }, new object[] { "Bob", "30", "" }, new object[] { "Ann", "31", "" });
+            Func<bool, bool, int[]> search = (caseSensitive, wholeCell) =>
+            {
+                Ui.Answer(f =>
+                {
+                    SearchDatabaseFrom form = (SearchDatabaseFrom)f;
+                    form.dgvSearchCriteria[1, 0].Value = "Ann";
+                    form.dgvSearchCriteria[1, 1].Value = "30";
+                    form.chBoxCaseSensitive.Checked = caseSensitive;
+                    form.cBoxMatchEntireCell.Checked = wholeCell;
+                    Ui.Click(f, "btnOK");
+                });
+                Ui.Click(main, "tsBtnSearchDatabase");
+                return Ui.Get<ArrayList>(df, "markedRows").Cast<int>().ToArray();
+            };
+            marks.Add(search(false, false));
+            marks.Add(search(true, false));
+            marks.Add(search(false, true));
+            Ui.Click(main, "tsBtnClearSearchResults");
+            marks.Add(Ui.Get<ArrayList>(df, "markedRows").Cast<int>().ToArray());
+            main.Dispose();
+        });
+        Assert.Equal(new[] { new[] { 0, 1 }, new[] { 0 }, new[] { 0 }, new int[0] }, marks);
+    }
+
+    [Fact]
+    public void SettingsAreEditedAndReadAtTheNextStart()
+    {
+        string server = null;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            Ui.Answer(f =>
+            {
+                Ui.Get<TextBox>(f, "tBox_SmtpServer").Text = "localhost";
+                Ui.Get<CheckBox>(f, "chBox_ShowSplash").Checked = false;
+                Ui.Click(f, "btnOK");
+            });
+            Ui.Click(main, "editSettingsToolStripMenuItem");
+            main.Dispose();
+            Ui.Answer(f => Ui.Click(f, "btnContinue"));
+            server = Ui.Start().MainSettings.SmtpServer;
+        });
+        Assert.Equal("localhost", server);
+    }
+
+    [Fact]
+    public void ColumnsAreAddedToAnOpenDatabase()
+    {
+        DatabaseForm df = null;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            df = create(main, "People", people, new object[] { "Ann", "30", "1/2/1990" });
+            Ui.Answer(f =>
+            {
+                Ui.Click(f, "btn_AddColumn");
+                Ui.Get<TextBox>(f, "tBox_ColumnName").Text = "City";
+                Ui.Click(f, "btnSave");
+            });
+            Ui.Click(main, "tsBtnEditDatabase");
+            Assert.Equal(new[] { "Name", "Age", "Born", "City" }, grid(df).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal("Ann", grid(df)[0, 0].Value);
+            main.Dispose();
+        });
+    }
+
+    [Fact]
+    public void ExitAsksForEachUnsavedWindow()
+    {
+        string asked = null;
+        bool stayed = false, closed = false;
+        Ui.Run(() =>
+        {
+            MainForm main = Ui.StartFresh();
+            create(main, "People", people);
+            Ui.Answer(Ui.Message(DialogResult.Cancel, t => asked = t));
+            Ui.Click(main, "msItemExit");
+            stayed = main.Visible;
+            Ui.Answer(Ui.Message(DialogResult.No, t => { }));
+            Ui.Click(main, "msItemExit");
+            closed = main.IsDisposed;
+        });
+        Assert.Equal("Save changes before closing People?", asked);
+        Assert.True(stayed);
+        Assert.True(closed);
+    }
 }
