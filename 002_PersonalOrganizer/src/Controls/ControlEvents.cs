@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace PersonalOrganizer
 {
@@ -59,6 +60,38 @@ namespace PersonalOrganizer
     {
         public MemoChangedEventArgs()
         {
+        }
+    }
+
+    /// <summary>
+    /// The base of the picture and memo controls: the grid cell that the control shows.
+    /// </summary>
+    public class CellControl : UserControl
+    {
+        private Point cellCoordinates = new Point(-1, -1);
+
+        /// <summary>
+        /// Raised when CellCoordinates is set to a different point.
+        /// </summary>
+        public event CellCoordinatesChagedHandler OnCellCoordinatesChange;
+
+        /// <summary>
+        /// Column (X) and row (Y) of the grid cell this control shows. Setting a different point
+        /// raises OnCellCoordinatesChange; setting the same point does nothing.
+        /// </summary>
+        public Point CellCoordinates
+        {
+            get { return cellCoordinates; }
+            set
+            {
+                if (cellCoordinates == value)
+                    return;
+
+                Point oldCoordinates = cellCoordinates;
+                cellCoordinates = value;
+                if (OnCellCoordinatesChange != null)
+                    OnCellCoordinatesChange(this, new CellCoordinatesChagedEventArgs(oldCoordinates, value));
+            }
         }
     }
 }

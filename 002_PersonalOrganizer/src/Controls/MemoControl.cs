@@ -7,20 +7,14 @@ namespace PersonalOrganizer
     /// <summary>
     /// Shows and edits the memo text of one grid cell.
     /// </summary>
-    public partial class MemoControl : UserControl
+    public partial class MemoControl : CellControl
     {
-        private Point cellCoordinates = new Point(-1, -1);
         private int recordId;
 
         /// <summary>
         /// While true, TextChanged from the box is a programmatic load and raises no event.
         /// </summary>
         private bool loadingText;
-
-        /// <summary>
-        /// Raised when CellCoordinates is set to a different point.
-        /// </summary>
-        public event CellCoordinatesChagedHandler OnCellCoordinatesChange;
 
         /// <summary>
         /// Raised when the user edits the memo text.
@@ -39,25 +33,6 @@ namespace PersonalOrganizer
         {
             get { return lblHeader.Text; }
             set { lblHeader.Text = value; }
-        }
-
-        /// <summary>
-        /// Column (X) and row (Y) of the grid cell this control shows. Setting a different point
-        /// raises OnCellCoordinatesChange; setting the same point does nothing.
-        /// </summary>
-        public Point CellCoordinates
-        {
-            get { return cellCoordinates; }
-            set
-            {
-                if (cellCoordinates == value)
-                    return;
-
-                Point oldCoordinates = cellCoordinates;
-                cellCoordinates = value;
-                if (OnCellCoordinatesChange != null)
-                    OnCellCoordinatesChange(this, new CellCoordinatesChagedEventArgs(oldCoordinates, value));
-            }
         }
 
         /// <summary>

@@ -7,14 +7,8 @@ namespace PersonalOrganizer
     /// <summary>
     /// Shows the picture of one grid cell and lets the user load a new one from a file.
     /// </summary>
-    public partial class PictureControl : UserControl
+    public partial class PictureControl : CellControl
     {
-        private Point cellCoordinates = new Point(-1, -1);
-
-        /// <summary>
-        /// Raised when CellCoordinates is set to a different point.
-        /// </summary>
-        public event CellCoordinatesChagedHandler OnCellCoordinatesChange;
 
         /// <summary>
         /// Raised when the user loads a picture through the Load Picture button.
@@ -33,25 +27,6 @@ namespace PersonalOrganizer
         {
             get { return lblHeader.Text; }
             set { lblHeader.Text = value; }
-        }
-
-        /// <summary>
-        /// Column (X) and row (Y) of the grid cell this control shows. Setting a different point
-        /// raises OnCellCoordinatesChange; setting the same point does nothing.
-        /// </summary>
-        public Point CellCoordinates
-        {
-            get { return cellCoordinates; }
-            set
-            {
-                if (cellCoordinates == value)
-                    return;
-
-                Point oldCoordinates = cellCoordinates;
-                cellCoordinates = value;
-                if (OnCellCoordinatesChange != null)
-                    OnCellCoordinatesChange(this, new CellCoordinatesChagedEventArgs(oldCoordinates, value));
-            }
         }
 
         /// <summary>
