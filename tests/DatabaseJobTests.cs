@@ -148,6 +148,8 @@ public class DatabaseJobTests
                 new object[] { "Email", Column.DataType.Email, "" },
                 new object[] { "Link", Column.DataType.HyperLink, "" },
             }, new object[9]);
+            Application.DoEvents();
+            Assert.Equal("Required", grid(df)[0, 0].ErrorText);
             Func<int, string, string> check = (column, value) =>
             {
                 bool valid = (bool)Ui.Call(df, "validateCell", column, 0, value);
@@ -246,7 +248,7 @@ public class DatabaseJobTests
         Ui.Run(() =>
         {
             MainForm main = Ui.StartFresh();
-            DatabaseForm df = create(main, "People", people, new object[] { "Ann", "30", "1/2/1990" });
+            DatabaseForm df = create(main, "People", people, new object[] { "Ann", "30", new DateTime(1990, 1, 2).ToShortDateString() });
             Ui.Answer(Ui.Message(DialogResult.Cancel, t => asked = t));
             df.Close();
             Assert.Same(df, main.ActiveMdiChild);
