@@ -599,12 +599,15 @@ namespace PersonalOrganizer
             // Row indexes are stored boxed in an ArrayList. Duplicates are allowed, and no check
             // is made that the row exists.
             markedRows.Add(rowIndex);
+            // The grid is repainted here, since on Mono the form's Refresh does not repaint it.
+            dataGridView1.Invalidate();
         }
 
         //Clear marked rows
         public void ClearMarkedRows()
         {
             markedRows.Clear();
+            dataGridView1.Invalidate();
         }
 
         #endregion
