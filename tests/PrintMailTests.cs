@@ -66,7 +66,7 @@ public class PrintMailTests
                 form.Show();
                 Ui.Get<TextBox>(form, "tBox_Subject").Text = "Meeting";
                 Ui.Get<TextBox>(form, "tBox_Message").Text = "See you at nine.";
-                Ui.Answer(f => { text = Ui.Text(f); f.DialogResult = DialogResult.OK; });
+                Ui.Answer(Ui.Message(DialogResult.OK, t => text = t));
                 Ui.Click(form, "btnSend");
                 waitFor(() => server.ReceivedEmailCount == 3);
             });
