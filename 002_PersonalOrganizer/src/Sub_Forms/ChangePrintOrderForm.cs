@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ciDatabase;
 
@@ -15,23 +15,9 @@ namespace PersonalOrganizer.Sub_Forms
         {
             InitializeComponent();
 
-            List<Column> columns = new List<Column>();
-            foreach (Column col in db.Columns)
-                columns.Add(col);
-
-            // Stable sort by PrintPosition; ties keep the database's column order.
-            List<Column> original = new List<Column>(columns);
-            columns.Sort(delegate(Column a, Column b)
-            {
-                int result = a.PrintPosition.CompareTo(b.PrintPosition);
-                if (result == 0)
-                    result = original.IndexOf(a).CompareTo(original.IndexOf(b));
-                return result;
-            });
-
-            foreach (Column col in columns)
+            // OrderBy is stable: columns with the same PrintPosition keep the database's order.
+            foreach (Column col in db.Columns.OrderBy(c => c.PrintPosition))
                 lBoxColumns.Items.Add(col);
-
             if (lBoxColumns.Items.Count > 0)
                 lBoxColumns.SelectedIndex = 0;
         }

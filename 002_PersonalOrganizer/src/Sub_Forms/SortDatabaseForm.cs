@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ciDatabase;
 
@@ -15,15 +15,8 @@ namespace PersonalOrganizer.Sub_Forms
         {
             InitializeComponent();
 
-            List<Column> sortable = new List<Column>();
-            foreach (Column col in db.Columns)
-            {
-                if (col.ColumnType != Column.DataType.Picture && col.ColumnType != Column.DataType.Memo)
-                    sortable.Add(col);
-            }
-            sortable.Sort(delegate(Column a, Column b) { return a.Position.CompareTo(b.Position); });
-
-            foreach (Column col in sortable)
+            // Every column but Picture and Memo, in Position order
+            foreach (Column col in db.Columns.Where(c => c.ColumnType != Column.DataType.Picture && c.ColumnType != Column.DataType.Memo).OrderBy(c => c.Position))
                 cmBoxColumns.Items.Add(col);
 
             if (cmBoxColumns.Items.Count > 0)
