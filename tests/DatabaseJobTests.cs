@@ -456,22 +456,29 @@ public class DatabaseJobTests
     [Fact]
     public void ColumnsAreAddedToAnOpenDatabase()
     {
-        DatabaseForm df = null;
+        string path = temp("friends.cdb"), asked = null;
         Ui.Run(() =>
         {
             MainForm main = Ui.StartFresh();
-            df = create(main, "People", people, new object[] { "Ann", "30", "1/2/1990" });
-            Ui.Answer(f =>
+            DatabaseForm df = open(main, friends, new object[] { "Ann", "30", "", "", new System.Drawing.Bitmap(4, 4), "likes tea" });
+            Ui.Answer(Ui.ChooseFile(path), f =>
             {
                 Ui.Click(f, "btn_AddColumn");
+                // The grid behind the editor is painted
+                Application.DoEvents();
                 Ui.Get<TextBox>(f, "tBox_ColumnName").Text = "City";
                 Ui.Click(f, "btnSave");
             });
+            Ui.Click(main, "msItemSaveDatabase");
             Ui.Click(main, "tsBtnEditDatabase");
-            Assert.Equal(new[] { "Name", "Age", "Born", "City" }, grid(df).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal(friends.Select(c => c[0]).Concat(new[] { "City" }), grid(df).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
             Assert.Equal("Ann", grid(df)[0, 0].Value);
+            Assert.IsType<System.Drawing.Bitmap>(grid(df)[5, 0].FormattedValue);
+            Ui.Answer(Ui.Message(DialogResult.No, t => asked = t));
+            df.Close();
             main.Dispose();
         });
+        Assert.Equal("Save changes before closing Test?", asked);
     }
 
     [Fact]

@@ -732,6 +732,12 @@ namespace PersonalOrganizer
             validateCell(e.ColumnIndex, e.RowIndex, e.FormattedValue.ToString());
         }
 
+        //A value the user typed into a cell and committed is a change not yet saved
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            changesSaved = false;
+        }
+
         //Returns true if any cell in the column has a validation error
         public bool ColumnHasValidationErrors(int columnIndex)
         {
@@ -944,9 +950,12 @@ namespace PersonalOrganizer
         }
         #endregion
 
+        //Empties the grid while the database's structure is edited: Mono's grid would go on
+        //reading the table's columns by their old places, and can't paint an image cell from them
         public void unbind()
         {
             dataGridView1.DataBindings.Clear();
+            dataGridView1.Columns.Clear();
         }
 
         private void DatabaseForm_FormClosing(object sender, FormClosingEventArgs e)

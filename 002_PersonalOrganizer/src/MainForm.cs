@@ -1189,14 +1189,15 @@ namespace PersonalOrganizer
             // Grid events are suspended while the structure is edited and resumed afterwards
             // whether or not the dialog was accepted.
             df.SuspendDataGridEvents();
+            df.unbind();
             NewDatabaseForm newdbForm = new NewDatabaseForm(df.ActiveDatabase);
+            // OK marks the changes unsaved. The editor changes the database even when it is
+            // cancelled, so after either answer the form is rebuilt and then the grid
+            // revalidated, in that order.
             if (newdbForm.ShowDialog() == DialogResult.OK)
-            {
-                // After a structure change the form is rebuilt and then the grid revalidated, in
-                // that order.
-                df.SetupDatabaseForm();
-                df.RevalidateGrid();
-            }
+                df.NeedsSaving();
+            df.SetupDatabaseForm();
+            df.RevalidateGrid();
             df.ResumeDataGridEvents();
         }
         private void passwordMenuItem_Click(object sender, System.EventArgs e)
