@@ -63,6 +63,28 @@ public class StartTests
     }
 
     [Fact]
+    public void MissingRegistrationFileEndsTheTrial()
+    {
+        string error = null, text = null;
+        bool open = true;
+        Ui.Install(DateTime.Now);
+        File.Delete(file("ciDatabase.dat"));
+        Settings kept = new Settings();
+        kept.SmtpServer = "localhost";
+        kept.Save(file("settings.xml"));
+        Ui.Run(() =>
+        {
+            Ui.Answer(Ui.Message(DialogResult.OK, t => error = t), trial(t => text = t));
+            open = Ui.Start().Visible;
+        });
+        Assert.Equal("Unable to verify registration status.\r\nPlease reinstall application", error);
+        Assert.Equal("Your trial has expired. Please register to continue.", text);
+        Assert.False(open);
+        Assert.False(File.Exists(file("ciDatabase.dat")));
+        Assert.Equal("localhost", new Settings(file("settings.xml")).SmtpServer);
+    }
+
+    [Fact]
     public void UnreadableSettingsAreReplaced()
     {
         Ui.Install(DateTime.Now);

@@ -654,8 +654,8 @@ namespace PersonalOrganizer
         {
             int trialDays = 0;
             Registration reg = new Registration();
-            // If loading fails, reg keeps whatever state its constructor gave it, and the checks
-            // below still run against that state.
+            // If loading fails, reg is left unregistered with its trial over, and the checks below
+            // still run against that state.
             try
             {
                 reg.Load(registrationFile, regFileKey);

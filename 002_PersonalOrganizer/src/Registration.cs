@@ -14,9 +14,12 @@ namespace PersonalOrganizer
         public DateTime InstallDate = new DateTime(1980, 7, 28);
         public bool Registered;
 
-        //Throws when the file is missing, or can't be read with this key
+        //Throws when the file is missing, or can't be read with this key. Such a registration
+        //is then neither a first run nor registered: its trial is over.
         public void Load(string path, string key)
         {
+            InstallDate = DateTime.MinValue;
+            Registered = false;
             byte[] data = File.ReadAllBytes(path);
             string[] fields;
             using (ICryptoTransform decryptor = cipher(key).CreateDecryptor())
