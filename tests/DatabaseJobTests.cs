@@ -365,6 +365,13 @@ public class DatabaseJobTests
         return df.ActiveDatabase.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray();
     }
 
+    // A click on a column header
+    static void click(DatabaseForm df, int column)
+    {
+        Ui.Call(df, "dataGridView1_ColumnHeaderMouseClick", grid(df),
+            new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+    }
+
     [Fact]
     public void SortingByDialogAndHeaderClicks()
     {
@@ -382,8 +389,7 @@ public class DatabaseJobTests
             });
             Ui.Click(main, "msItemSortDatabase");
             Assert.Equal(new[] { "Bob", "ann", "Cy" }, names(df));
-            Action<int> header = column => Ui.Call(df, "dataGridView1_ColumnHeaderMouseClick", grid(df),
-                new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Action<int> header = column => click(df, column);
             header(2);
             Assert.Equal(new[] { "ann", "Bob", "Cy" }, names(df));
             header(2);
@@ -430,6 +436,41 @@ public class DatabaseJobTests
             main.Dispose();
         });
         Assert.Equal(new[] { new[] { 0, 1 }, new[] { 0 }, new[] { 0 }, new int[0] }, marks);
+    }
+
+    [Fact]
+    public void DeletedRecordsLeaveSearchAndSortWorking()
+    {
+        string label = null, memo = null;
+        int[] marked = null;
+        string[] sorted = null;
+        Database saved = new Database("saved");
+        Ui.Install(new DateTime(1980, 7, 28));
+        Ui.Run(() =>
+        {
+            Ui.Answer(f => Ui.Click(f, "btnContinue"), f => Ui.Click(f, "btnOpenExample"));
+            MainForm main = Ui.Start();
+            DatabaseForm df = child(main);
+            grid(df).Rows[0].Selected = true;
+            Ui.Call(grid(df), "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
+            Application.DoEvents();
+            label = Ui.Get<Label>(df, "lblRecords").Text;
+            memo = Ui.Get<MemoControl>(df, "memoControl1").Text;
+            Ui.Answer(f => { ((SearchDatabaseFrom)f).dgvSearchCriteria[1, 0].Value = "grace"; Ui.Click(f, "btnOK"); });
+            Ui.Click(main, "tsBtnSearchDatabase");
+            marked = Ui.Get<ArrayList>(df, "markedRows").Cast<int>().ToArray();
+            click(df, 0);
+            click(df, 0);
+            sorted = names(df);
+            Ui.Click(main, "msItemSaveDatabase");
+            saved.LoadStorageIntoDatabase(Database.LoadFileIntoStorage(df.ActiveDatabase.FilePath));
+            main.Dispose();
+        });
+        Assert.Equal("Record 1 of 2", label);
+        Assert.Equal("", memo);
+        Assert.Equal(new[] { 1 }, marked);
+        Assert.Equal(new[] { "Grace Hopper", "Alan Turing" }, sorted);
+        Assert.Equal(sorted, saved.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
     }
 
     [Fact]

@@ -292,7 +292,6 @@ namespace ciDatabase
             }
             foreach (object[] values in storage.Rows)
                 Table.Rows.Add(values);
-            Table.AcceptChanges();
             SortDatabase();
             Password = storage.Encrypted ? password : "";
             return true;

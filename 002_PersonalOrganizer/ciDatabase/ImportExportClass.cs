@@ -56,7 +56,6 @@ namespace ciDatabase
                     values[i] = i < records[r].Count ? records[r][i] : "";
                 db.Table.Rows.Add(values);
             }
-            db.Table.AcceptChanges();
             return db;
         }
 

@@ -250,8 +250,10 @@ namespace PersonalOrganizer
         void Row_Deleted(object sender, DataRowChangeEventArgs e)
         {
             // After a row is deleted, the grid is repainted, the side controls reload from their
-            // coordinates, and the record label and buttons are updated.
+            // coordinates, and the record label and buttons are updated. Mono's grid moves its
+            // current cell before the row is gone, so the side controls follow it again first.
             dataGridView1.Refresh();
+            dataGridView1_CurrentCellChanged(dataGridView1, EventArgs.Empty);
             refreshCustomControls();
             updateRecordNavigation();
             Console.WriteLine("2");
@@ -942,10 +944,12 @@ namespace PersonalOrganizer
                 return;
             }
             // Events are off while the rows reorder, then the whole grid is revalidated, because
-            // error text belongs to grid cells by position.
+            // error text belongs to grid cells by position. The side controls reload, since
+            // another record now stands at their row.
             SuspendDataGridEvents();
             myDb.SortDataByColumn(columnIndex, assending);
             RevalidateGrid();
+            refreshCustomControls();
             ResumeDataGridEvents();
         }
         #endregion
