@@ -64,10 +64,14 @@ public class DatabaseJobTests
         Ui.Run(() =>
         {
             MainForm main = Ui.StartFresh();
-            db = create(main, "Friends", friends).ActiveDatabase;
+            DatabaseForm df = create(main, "Friends", friends);
+            db = df.ActiveDatabase;
+            // The first record is typed where the grid's current cell stands
+            type(df, 0, grid(df).CurrentCellAddress.Y, "Ann");
             main.Dispose();
         });
         Assert.Equal("Friends", db.DatabaseName);
+        Assert.Equal("Ann", db.Table.Rows.Cast<DataRow>().Single()["Name"]);
         Assert.Equal(friends.Select(c => c[0]), db.Columns.Select(c => c.Name));
         Assert.Equal(friends.Select(c => c[1]), db.Columns.Select(c => (object)c.ColumnType));
         Assert.Equal("x > 0 and x < 100", db.Columns[1].ValidationRule);
@@ -238,11 +242,21 @@ public class DatabaseJobTests
         return db.Table.Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray();
     }
 
+    // Types into a cell as a user does: a key begins the edit, Return commits it
+    static void type(DatabaseForm df, int column, int row, string text)
+    {
+        DataGridView g = grid(df);
+        g.CurrentCell = g[column, row];
+        g.BeginEdit(true);
+        g.EditingControl.Text = text;
+        Ui.Call(g, "ProcessDialogKey", Keys.Enter);
+    }
+
     [Fact]
     public void SavedDatabasesOpenAgainFromRecentFiles()
     {
         string path = temp("people.cdb"), copy = temp("copy.cdb");
-        string asked = null;
+        string asked = null, retyped = null;
         object[][] saved = null, reopened = null;
         string[] recent = null;
         Ui.Run(() =>
@@ -259,16 +273,22 @@ public class DatabaseJobTests
             Assert.Null(main.ActiveMdiChild);
             Ui.Get<ToolStripMenuItem>(main, "msItemRecentFiles").DropDownItems[0].PerformClick();
             reopened = rows(child(main).ActiveDatabase);
+            type(child(main), 1, 0, "31");
+            Ui.Answer(Ui.Message(DialogResult.Yes, t => retyped = t));
+            child(main).Close();
+            Ui.Get<ToolStripMenuItem>(main, "msItemRecentFiles").DropDownItems[0].PerformClick();
             Ui.Answer(Ui.ChooseFile(copy));
             Ui.Click(main, "msItemSaveDatabaseAs");
             recent = main.MainSettings.RecentFiles;
             main.Dispose();
         });
         Assert.Equal("Save changes before closing People?", asked);
+        Assert.Equal(asked, retyped);
         Assert.Equal(saved, reopened);
         Assert.Equal(new[] { copy, path, "", "", "" }, recent);
         Database copied = new Database("copy");
         Assert.True(copied.LoadStorageIntoDatabase(Database.LoadFileIntoStorage(copy)));
+        saved[0][1] = "31";
         Assert.Equal(saved, rows(copied));
     }
 
@@ -278,6 +298,34 @@ public class DatabaseJobTests
         Ui.Answer(Ui.ChooseFile(path));
         foreach (string password in passwords)
             Ui.Answer(f => { Ui.Get<TextBox>(f, "tBoxPassword").Text = password; Ui.Click(f, "btnOK"); });
+    }
+
+    // A first start that opens the example database from the startup screen
+    static MainForm startWithExample()
+    {
+        Ui.Install(new DateTime(1980, 7, 28));
+        Ui.Answer(f => Ui.Click(f, "btnContinue"), f => Ui.Click(f, "btnOpenExample"));
+        return Ui.Start();
+    }
+
+    [Fact]
+    public void RecordsAreTypedIntoTheNewRecordRow()
+    {
+        Database saved = new Database("saved");
+        Ui.Run(() =>
+        {
+            MainForm main = startWithExample();
+            DatabaseForm df = child(main);
+            type(df, 0, 3, "Zed Nine");
+            type(df, 0, 4, "Yan Two");
+            type(df, 1, 4, "555-0105");
+            Assert.Equal("New Record", Ui.Get<Label>(df, "lblRecords").Text);
+            Ui.Click(main, "msItemSaveDatabase");
+            saved.LoadStorageIntoDatabase(Database.LoadFileIntoStorage(df.ActiveDatabase.FilePath));
+            main.Dispose();
+        });
+        Assert.Equal(new[] { "Ada Lovelace", "Alan Turing", "Grace Hopper", "Zed Nine", "Yan Two" }, saved.Table.Rows.Cast<DataRow>().Select(r => r["Name"]));
+        Assert.Equal("555-0105", saved.Table.Rows[4]["Phone"]);
     }
 
     [Fact]
@@ -445,11 +493,9 @@ public class DatabaseJobTests
         int[] marked = null;
         string[] sorted = null;
         Database saved = new Database("saved");
-        Ui.Install(new DateTime(1980, 7, 28));
         Ui.Run(() =>
         {
-            Ui.Answer(f => Ui.Click(f, "btnContinue"), f => Ui.Click(f, "btnOpenExample"));
-            MainForm main = Ui.Start();
+            MainForm main = startWithExample();
             DatabaseForm df = child(main);
             grid(df).Rows[0].Selected = true;
             Ui.Call(grid(df), "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));

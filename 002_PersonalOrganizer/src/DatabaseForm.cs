@@ -232,6 +232,18 @@ namespace PersonalOrganizer
             }
         }
 
+        //Typing into the new-record row adds the record to the table first, as commitValue does
+        //for a picture or memo, and the edit begins again in the record's own row (see RecordGridView)
+        private void dataGridView1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (dataGridView1.Rows[e.RowIndex].IsNewRow)
+            {
+                commitValue(e.ColumnIndex, e.RowIndex, DBNull.Value);
+                e.Cancel = true;
+                dataGridView1.BeginEdit(true);
+            }
+        }
+
         //Validate the edited value when the cell is left
         private void dataGridView1_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
@@ -501,6 +513,9 @@ namespace PersonalOrganizer
                 {
                     DataTable myTable = (DataTable)dataGridView1.DataSource;
                     myTable.Rows.Add(new Object[myTable.Columns.Count]);
+                    // The first record is typed into this row: Mono's grid leaves its current
+                    // cell on the new-record row below it.
+                    dataGridView1.CurrentCell = dataGridView1[0, 0];
                 }
             }
 

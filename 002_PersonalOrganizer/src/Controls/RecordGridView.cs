@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace PersonalOrganizer
+{
+    /// <summary>
+    /// The record grid of DatabaseForm. Mono's grid adds an item to its bound list as soon as the
+    /// new-record row is entered, and can then neither commit nor cancel it; this grid adds none
+    /// and only keeps the new-record row current, raising CurrentCellChanged again once it is
+    /// also selected. DatabaseForm adds the record when typing begins.
+    /// </summary>
+    public class RecordGridView : DataGridView
+    {
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            CurrentCell = e.Row.Cells[CurrentCellAddress.X];
+            OnCurrentCellChanged(EventArgs.Empty);
+        }
+    }
+}
