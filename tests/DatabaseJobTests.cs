@@ -489,7 +489,7 @@ public class DatabaseJobTests
     [Fact]
     public void DeletedRecordsLeaveSearchAndSortWorking()
     {
-        string label = null, memo = null;
+        string label = null, memo = null, sortedMemo = null;
         int[] marked = null;
         string[] sorted = null;
         Database saved = new Database("saved");
@@ -508,6 +508,7 @@ public class DatabaseJobTests
             click(df, 0);
             click(df, 0);
             sorted = names(df);
+            sortedMemo = Ui.Get<MemoControl>(df, "memoControl1").Text;
             Ui.Click(main, "msItemSaveDatabase");
             saved.LoadStorageIntoDatabase(Database.LoadFileIntoStorage(df.ActiveDatabase.FilePath));
             main.Dispose();
@@ -516,6 +517,7 @@ public class DatabaseJobTests
         Assert.Equal("", memo);
         Assert.Equal(new[] { 1 }, marked);
         Assert.Equal(new[] { "Grace Hopper", "Alan Turing" }, sorted);
+        Assert.Equal("Found a moth in the relay.", sortedMemo);
         Assert.Equal(sorted, saved.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
     }
 
