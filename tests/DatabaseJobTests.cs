@@ -242,14 +242,14 @@ public class DatabaseJobTests
         return db.Table.Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray();
     }
 
-    // Types into a cell as a user does: a key begins the edit, Return commits it
-    static void type(DatabaseForm df, int column, int row, string text)
+    // Types into a cell as a user does: a key begins the edit, Return commits it, Escape cancels it
+    static void type(DatabaseForm df, int column, int row, string text, Keys key = Keys.Enter)
     {
         DataGridView g = grid(df);
         g.CurrentCell = g[column, row];
         g.BeginEdit(true);
         g.EditingControl.Text = text;
-        Ui.Call(g, "ProcessDialogKey", Keys.Enter);
+        Ui.Call(g, "ProcessDialogKey", key);
     }
 
     [Fact]
@@ -318,9 +318,13 @@ public class DatabaseJobTests
             DatabaseForm df = child(main);
             type(df, 0, 3, "Zed Nine");
             type(df, 0, 4, "Yan Two");
+            type(df, 2, 4, "x", Keys.Escape);
             type(df, 1, 4, "555-0105");
             Assert.Equal("New Record", Ui.Get<Label>(df, "lblRecords").Text);
             Ui.Click(main, "msItemSaveDatabase");
+            type(df, 0, 5, "Qu", Keys.Escape);
+            Assert.Equal(5, df.ActiveDatabase.Table.Rows.Count);
+            df.Close();
             saved.LoadStorageIntoDatabase(Database.LoadFileIntoStorage(df.ActiveDatabase.FilePath));
             main.Dispose();
         });
@@ -488,7 +492,7 @@ public class DatabaseJobTests
     [Fact]
     public void DeletedRecordsLeaveSearchAndSortWorking()
     {
-        string label = null, memo = null, sortedMemo = null;
+        string label = null, memo = null, sortedMemo = null, asked = null;
         int[] marked = null;
         string[] sorted = null;
         Database saved = new Database("saved");
@@ -501,6 +505,8 @@ public class DatabaseJobTests
             Application.DoEvents();
             label = Ui.Get<Label>(df, "lblRecords").Text;
             memo = Ui.Get<MemoControl>(df, "memoControl1").Text;
+            Ui.Answer(Ui.Message(DialogResult.Cancel, t => asked = t));
+            df.Close();
             Ui.Answer(f => { ((SearchDatabaseFrom)f).dgvSearchCriteria[1, 0].Value = "grace"; Ui.Click(f, "btnOK"); });
             Ui.Click(main, "tsBtnSearchDatabase");
             marked = Ui.Get<ArrayList>(df, "markedRows").Cast<int>().ToArray();
@@ -514,6 +520,7 @@ public class DatabaseJobTests
         });
         Assert.Equal("Record 1 of 2", label);
         Assert.Equal("", memo);
+        Assert.Equal("Save changes before closing Contacts Example?", asked);
         Assert.Equal(new[] { 1 }, marked);
         Assert.Equal(new[] { "Grace Hopper", "Alan Turing" }, sorted);
         Assert.Equal("Found a moth in the relay.", sortedMemo);

@@ -44,6 +44,13 @@ namespace PersonalOrganizer
         bool changesSaved = true;
 
         /// <summary>
+        /// The record that typing in the new-record row added, until a value is committed to it,
+        /// and whether the changes were saved before it was added.
+        /// </summary>
+        DataRow newRecord;
+        bool savedBeforeNewRecord;
+
+        /// <summary>
         /// This is true after a full-grid validation, and stays true until RevalidateGrid clears
         /// it.
         /// </summary>
@@ -238,9 +245,24 @@ namespace PersonalOrganizer
         {
             if (dataGridView1.Rows[e.RowIndex].IsNewRow)
             {
+                savedBeforeNewRecord = changesSaved;
                 commitValue(e.ColumnIndex, e.RowIndex, DBNull.Value);
+                newRecord = ((DataTable)dataGridView1.DataSource).Rows[e.RowIndex];
                 e.Cancel = true;
                 dataGridView1.BeginEdit(true);
+            }
+        }
+
+        //An edit that ends with nothing committed to the record the new-record row added was
+        //cancelled: the record goes again, as the grid's own new row does, and needs no saving
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataRow record = newRecord;
+            newRecord = null;
+            if (record != null)
+            {
+                record.Delete();
+                changesSaved = savedBeforeNewRecord;
             }
         }
 
@@ -264,10 +286,12 @@ namespace PersonalOrganizer
             // After a row is deleted, the grid is repainted, the side controls reload from their
             // coordinates, and the record label and buttons are updated. Mono's grid moves its
             // current cell before the row is gone, so the side controls follow it again first.
+            // The deletion is a change not yet saved.
             dataGridView1.Refresh();
             dataGridView1_CurrentCellChanged(dataGridView1, EventArgs.Empty);
             refreshCustomControls();
             updateRecordNavigation();
+            changesSaved = false;
             Console.WriteLine("2");
         }
         #endregion
@@ -749,10 +773,12 @@ namespace PersonalOrganizer
             validateCell(e.ColumnIndex, e.RowIndex, e.FormattedValue.ToString());
         }
 
-        //A value the user typed into a cell and committed is a change not yet saved
+        //A value the user typed into a cell and committed is a change not yet saved, and keeps the
+        //record that the new-record row added
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             changesSaved = false;
+            newRecord = null;
         }
 
         //Returns true if any cell in the column has a validation error

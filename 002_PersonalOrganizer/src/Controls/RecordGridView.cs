@@ -16,5 +16,19 @@ namespace PersonalOrganizer
             CurrentCell = e.Row.Cells[CurrentCellAddress.X];
             OnCurrentCellChanged(EventArgs.Empty);
         }
+
+        //Escape cancels an edit on Mono without raising CellEndEdit and without taking the focus
+        //back from the removed editing control, so later typing is lost; both are done here
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            bool cancelling = e.KeyCode == Keys.Escape && IsCurrentCellInEditMode;
+            bool handled = base.ProcessDataGridViewKey(e);
+            if (cancelling)
+            {
+                Focus();
+                OnCellEndEdit(new DataGridViewCellEventArgs(CurrentCellAddress.X, CurrentCellAddress.Y));
+            }
+            return handled;
+        }
     }
 }
