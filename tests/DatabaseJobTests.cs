@@ -82,6 +82,7 @@ public class DatabaseJobTests
     public void NewDatabaseRefusesMistakes()
     {
         List<string> said = new List<string>();
+        string kept = null;
         Ui.Run(() =>
         {
             MainForm main = Ui.StartFresh();
@@ -95,6 +96,11 @@ public class DatabaseJobTests
                 ListBox columns = Ui.Get<ListBox>(f, "lBox_Columns");
                 columns.SelectedIndex = 0;
                 Ui.Get<TextBox>(f, "tBox_ColumnName").Text = "age";
+                // A refused name keeps its column selected and the dialog open
+                columns.SelectedIndex = 1;
+                kept = columns.SelectedIndex + Ui.Get<TextBox>(f, "tBox_ColumnName").Text;
+                Ui.Click(f, "btnSave");
+                Ui.Get<TextBox>(f, "tBox_ColumnName").Text = "Name";
                 columns.SelectedIndex = 1;
                 Ui.Get<TextBox>(f, "tBox_DefaultValue").Text = "many";
                 Ui.Click(f, "btnSave");
@@ -102,14 +108,15 @@ public class DatabaseJobTests
                 Ui.Get<TextBox>(f, "tBox_ValidationRule").Text = "x >";
                 Ui.Click(f, "btnSave");
                 Ui.Click(f, "btnCancel");
-            }, message, message, message, message, message);
+            }, message, message, message, message, message, message);
             Ui.Click(main, "msItemNewDatabase");
             Assert.Null(main.ActiveMdiChild);
             main.Dispose();
         });
         Assert.Equal(new[] { "Database must be given a name.", "Database must contain at least 1 column.",
-            "A column with that name already exists.", "The default value for column 'Age' is not valid.",
+            "A column with that name already exists.", "A column with that name already exists.", "The default value for column 'Age' is not valid.",
             "The validation rule for column 'Age' is not valid." }, said);
+        Assert.Equal("0age", kept);
     }
 
     // A database made in code, opened in a window of the program as CreateNewDB opens one
@@ -552,12 +559,16 @@ public class DatabaseJobTests
     public void ColumnsAreAddedToAnOpenDatabase()
     {
         string path = temp("friends.cdb"), asked = null;
+        bool sorted = false;
         Ui.Run(() =>
         {
             MainForm main = Ui.StartFresh();
             DatabaseForm df = open(main, friends, new object[] { "Ann", "30", "", "", new System.Drawing.Bitmap(4, 4), "likes tea" });
+            df.ActiveDatabase.Columns[0].SortForPrinting = true;
             Ui.Answer(Ui.ChooseFile(path), f =>
             {
+                // An edited column keeps its print sorting
+                Ui.Get<CheckBox>(f, "chBox_Required").Checked = true;
                 Ui.Click(f, "btn_AddColumn");
                 // The grid behind the editor is painted
                 Application.DoEvents();
@@ -569,22 +580,28 @@ public class DatabaseJobTests
             Assert.Equal(friends.Select(c => c[0]).Concat(new[] { "City" }), grid(df).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
             Assert.Equal("Ann", grid(df)[0, 0].Value);
             Assert.IsType<System.Drawing.Bitmap>(grid(df)[5, 0].FormattedValue);
+            sorted = df.ActiveDatabase.Columns[0].SortForPrinting;
             Ui.Answer(Ui.Message(DialogResult.No, t => asked = t));
             df.Close();
             main.Dispose();
         });
         Assert.Equal("Save changes before closing Test?", asked);
+        Assert.True(sorted);
     }
 
     [Fact]
     public void ExitAsksForEachUnsavedWindow()
     {
         string asked = null;
-        bool stayed = false, closed = false;
+        bool kept = false, stayed = false, closed = false;
         Ui.Run(() =>
         {
             MainForm main = Ui.StartFresh();
             create(main, "People", people);
+            // Cancelling the save dialog of a database without a file cancels the exit too
+            Ui.Answer(Ui.Message(DialogResult.Yes, t => { }), Ui.ChooseFile(null));
+            Ui.Click(main, "msItemExit");
+            kept = main.Visible;
             Ui.Answer(Ui.Message(DialogResult.Cancel, t => asked = t));
             Ui.Click(main, "msItemExit");
             stayed = main.Visible;
@@ -593,6 +610,7 @@ public class DatabaseJobTests
             closed = main.IsDisposed;
         });
         Assert.Equal("Save changes before closing People?", asked);
+        Assert.True(kept);
         Assert.True(stayed);
         Assert.True(closed);
     }

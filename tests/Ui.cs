@@ -169,8 +169,9 @@ static class Ui
         catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
     }
 
-    // Answers an open or save file dialog with this path, once the dialog has listed its folder:
-    // Mono's dialog hangs when it is closed while its list is still being filled.
+    // Answers an open or save file dialog with this path, or cancels it for null, once the dialog
+    // has listed its folder: Mono's dialog hangs when it is closed while its list is still being
+    // filled.
     public static Action<Form> ChooseFile(string path)
     {
         return f =>
@@ -185,8 +186,9 @@ static class Ui
                 if (DateTime.Now < start.AddSeconds(0.5) || (lister != null && lister.IsAlive))
                     return;
                 wait.Stop();
-                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Get<Button>(dialog, "openSaveButton").PerformClick();
+                if (path != null)
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, path == null ? "cancelButton" : "openSaveButton").PerformClick();
             };
             wait.Start();
         };

@@ -9,7 +9,7 @@ namespace ImageTools
     {
         public static Image ScaleImageByPercent(Image inputImage, float percent,InterpolationMode interpolation)
         {
-            if (percent < 0)
+            if (percent <= 0)
             {
                 throw new ArgumentException("percent must be a value greater than 0");
             }
@@ -24,7 +24,7 @@ namespace ImageTools
 
         public static Image ScaleImagePixles(Image inputImage, int newWidth, int newHeight,InterpolationMode interpolation)
         {
-            if (newWidth < 0 || newHeight < 0)
+            if (newWidth <= 0 || newHeight <= 0)
             {
                 throw new ArgumentException("Size arguments must be a value greater than 0");
             }

@@ -843,8 +843,10 @@ namespace PersonalOrganizer
                     else
                     {
                         // A valid date is written back to the table in short-date form. The stored
-                        // text is therefore normalized, not just checked.
-                        myDb.Table.Rows[rowIndex][columnIndex] = dtValue.ToShortDateString();
+                        // text is therefore normalized, not just checked. The new-record row has
+                        // no table row yet, so its value is only checked.
+                        if (rowIndex < myDb.Table.Rows.Count)
+                            myDb.Table.Rows[rowIndex][columnIndex] = dtValue.ToShortDateString();
                         dataGridView1[columnIndex, rowIndex].ErrorText = "";
                     }
                     break;
@@ -858,7 +860,8 @@ namespace PersonalOrganizer
                     {
                         // Stored as short date plus short time, so any seconds in the typed value
                         // are dropped.
-                        myDb.Table.Rows[rowIndex][columnIndex] = dtValue.ToShortDateString() + " " + dtValue.ToShortTimeString();
+                        if (rowIndex < myDb.Table.Rows.Count)
+                            myDb.Table.Rows[rowIndex][columnIndex] = dtValue.ToShortDateString() + " " + dtValue.ToShortTimeString();
                         dataGridView1[columnIndex, rowIndex].ErrorText = "";
                     }
                     break;
@@ -899,7 +902,8 @@ namespace PersonalOrganizer
                     {
                         // Only the short time is stored, so a date part in the typed value is
                         // discarded.
-                        myDb.Table.Rows[rowIndex][columnIndex] = dtValue.ToShortTimeString();
+                        if (rowIndex < myDb.Table.Rows.Count)
+                            myDb.Table.Rows[rowIndex][columnIndex] = dtValue.ToShortTimeString();
                         dataGridView1[columnIndex, rowIndex].ErrorText = "";
                     }
                     break;
@@ -1028,14 +1032,16 @@ namespace PersonalOrganizer
                         fileDialog.FileName = DatabaseName;
                         fileDialog.InitialDirectory = settings.SaveFolder;
                         fileDialog.Filter = "Cyber Organizer file|*.cdb";
-                        // If the save dialog is cancelled, e.Cancel stays false and the form
-                        // closes without saving.
+                        // If the save dialog is cancelled, the form stays open unsaved.
                         if (fileDialog.ShowDialog() == DialogResult.OK)
                         {
                             myDb.FilePath = fileDialog.FileName;
                             Save(myDb.FilePath);
                             ((MainForm)MdiParent).AddRecentFile(fileDialog.FileName);
                         }
+                        else
+                            e.Cancel = true;
+                        fileDialog.Dispose();
                     }
                 }
             }

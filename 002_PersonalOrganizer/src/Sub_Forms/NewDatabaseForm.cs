@@ -171,10 +171,24 @@ namespace PersonalOrganizer.Sub_Forms
             //first save any work on the current column, then select the new column
             turnOffColumnChangeEvents();
             // Pending edits must be written back before the selection moves, because the detail
-            // controls are about to be overwritten with the newly selected column's values.
-            saveColumn();
+            // controls are about to be overwritten with the newly selected column's values. When
+            // they are refused, the selection goes back to the edited column.
+            if (!saveColumn())
+            {
+                lBox_Columns.SelectedIndexChanged -= lBox_Columns_SelectedIndexChanged;
+                lBox_Columns.SelectedItem = selectedColumn;
+                lBox_Columns.SelectedIndexChanged += lBox_Columns_SelectedIndexChanged;
+                turnOnColumnChangeEvents();
+                return;
+            }
 
             selectedColumn = ((Column)lBox_Columns.SelectedItem);
+            // An empty selection, as while the list is refilled, has no column to show
+            if (selectedColumn == null)
+            {
+                turnOnColumnChangeEvents();
+                return;
+            }
 
             cmBox_Type.SelectedItem = selectedColumn.ColumnType;
             tBox_ColumnName.Text = selectedColumn.Name;
@@ -230,8 +244,7 @@ namespace PersonalOrganizer.Sub_Forms
 
         private void btn_MoveColumnUp_Click(object sender, EventArgs e)
         {
-            saveColumn();
-            if (selectedColumn == null)
+            if (!saveColumn() || selectedColumn == null)
                 return;
             int moveColumnNum = selectedColumn.Position;
 
@@ -248,8 +261,7 @@ namespace PersonalOrganizer.Sub_Forms
 
         private void btn_MoveColumnDown_Click(object sender, EventArgs e)
         {
-            saveColumn();
-            if (selectedColumn == null)
+            if (!saveColumn() || selectedColumn == null)
                 return;
             int moveColumnNum = selectedColumn.Position;
 
@@ -264,7 +276,8 @@ namespace PersonalOrganizer.Sub_Forms
 
         private void btn_AddColumn_Click(object sender, EventArgs e)
         {
-            saveColumn();
+            if (!saveColumn())
+                return;
             Column newColumn = new Column();
             bool columnNameTaken = true;
             string desiredName = "New Column";
@@ -309,7 +322,8 @@ namespace PersonalOrganizer.Sub_Forms
 
         private void btn_RemoveColumn_Click(object sender, EventArgs e)
         {
-            saveColumn();
+            if (!saveColumn())
+                return;
             if (lBox_Columns.Items.Count > 0 && lBox_Columns.SelectedIndex >= 0)
             {
                 if (MessageBox.Show("Are you sure you want to delete this column?", "Warning",
@@ -349,7 +363,7 @@ namespace PersonalOrganizer.Sub_Forms
             updatedColumn.ColumnType = (Column.DataType)cmBox_Type.SelectedItem;
             updatedColumn.DefaultValue = tBox_DefaultValue.Text; 
             updatedColumn.IncludeInReport = chBox_IncludeInReport.Checked;
-            updatedColumn.Name = tBox_ColumnName.Text;
+            updatedColumn.Name = tBox_ColumnName.Text.Trim();
 
             // A Position or PrintPosition of -1 means none has been assigned yet, so the next free
             // one is taken from the database.
@@ -364,24 +378,24 @@ namespace PersonalOrganizer.Sub_Forms
                 updatedColumn.PrintPosition = selectedColumn.PrintPosition;
 
             updatedColumn.Required = chBox_Required.Checked;
-            updatedColumn.SortForPrinting = false;
+            updatedColumn.SortForPrinting = selectedColumn.SortForPrinting;
             updatedColumn.ValidationRule = tBox_ValidationRule.Text;
 
             return updatedColumn;
         }
 
-        private void saveColumn()
+        private bool saveColumn()
         {
             // This does nothing unless the user has edited the selected column. On a blank or
-            // duplicate name it shows an error and returns without saving, and the edits stay in
-            // the controls.
+            // duplicate name it shows an error and returns false without saving, and the edits
+            // stay in the controls.
             if (lBox_Columns.Items.Count > 0 && selectedColumn != null && columnChanged)
             {
                 if (tBox_ColumnName.Text.Trim() == "")
                 {
                     showError("Column must be given a name.");
                     tBox_ColumnName.Focus();
-                    return;
+                    return false;
                 }
 
                 foreach (Column col in lBox_Columns.Items)
@@ -394,7 +408,7 @@ namespace PersonalOrganizer.Sub_Forms
                         {
                             showError("A column with that name already exists.");
                             tBox_ColumnName.Focus();
-                            return;
+                            return false;
                         }
                     }
                 }
@@ -408,6 +422,7 @@ namespace PersonalOrganizer.Sub_Forms
                 // this raises finds nothing left to save.
                 lBox_Columns.SelectedIndex = selectedIndex;
             }
+            return true;
         }
 
         private void refreshNavButtons()
@@ -427,7 +442,8 @@ namespace PersonalOrganizer.Sub_Forms
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            saveColumn();
+            if (!saveColumn())
+                return;
 
             if (tBox_DatabaseName.Text.Trim() == "")
             {
