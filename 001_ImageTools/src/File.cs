@@ -14,26 +14,25 @@ namespace ImageTools
                 throw new ArgumentException("Quality arguments must be between 0 and 100");
             }
 
-            ImageCodecInfo jgpEncoder = null;
+            ImageCodecInfo jpgEncoder = null;
 
             // The quality is passed as a long; 0 gives the smallest file and 100 the best quality.
             EncoderParameter qualityParam = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
             ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
-            EncoderParameters paramss = new EncoderParameters(1);
-            paramss.Param[0] = qualityParam;
+            EncoderParameters encoderParams = new EncoderParameters(1);
+            encoderParams.Param[0] = qualityParam;
             // This takes the first installed encoder whose MIME type is JPEG.
             for (int i = 0; i < encoders.Length; i++)
             {
                 if (encoders[i].MimeType == "image/jpeg")
                 {
-                    jgpEncoder = encoders[i];
+                    jpgEncoder = encoders[i];
                     break;  
                 }
             }
 
-            Image inputImgage = inputImage;
             // The encoder sets the output format, whatever extension the file path has.
-            inputImgage.Save(filePath, jgpEncoder, paramss); 
+            inputImage.Save(filePath, jpgEncoder, encoderParams); 
         }   
     }
 }

@@ -38,7 +38,7 @@ namespace ImageTools
             // SetResolution refuses 0, so such an input keeps the default resolution.
             if (inputImage.HorizontalResolution > 0 && inputImage.VerticalResolution > 0)
                 outputBitmap.SetResolution(inputImage.HorizontalResolution, inputImage.VerticalResolution);
-            Graphics g = Graphics.FromImage((Image)outputBitmap);
+            Graphics g = Graphics.FromImage(outputBitmap);
             g.InterpolationMode = interpolation;
             // The source rectangle covers the whole input, so the full picture is stretched into
             // the new size without cropping.
