@@ -198,7 +198,7 @@ namespace PersonalOrganizer
             this.ShowIcon = false;
             this.Text = "DatabaseForm2";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DatabaseForm_FormClosed);
-            this.Activated += new System.EventHandler(this.DatabaseForm_Enter);
+            this.Activated += new System.EventHandler(this.DatabaseForm_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DatabaseForm_FormClosing);
             this.Load += new System.EventHandler(this.DatabaseForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -28,14 +28,14 @@ namespace PersonalOrganizer
         //List of marked rows for highlighting in the datagrid
         ArrayList markedRows;
 
-        //Validation error colors
+        //Cell colors
         Color cellErrorColor = Color.LightPink;
         Color cellSelectedColor = Color.LightCyan;
-        Color cellSelectedErrorColor = Color.LightGreen;
-        Color cellDefaut = Color.White;
+        Color markedRowColor = Color.LightGreen;
+        Color cellDefault = Color.White;
 
         //Saving and Sorting
-        bool sortSwitch = true;
+        bool sortAscending = true;
         /// <summary>
         /// A value of -1 means no column has been sorted from a header click yet.
         /// </summary>
@@ -82,7 +82,7 @@ namespace PersonalOrganizer
         }
 
         #region Events======================================================================
-        private void DatabaseForm_Enter(object sender, EventArgs e)
+        private void DatabaseForm_Activated(object sender, EventArgs e)
         {
             // The first activation validates every cell. Later activations skip this until
             // RevalidateGrid clears the flag.
@@ -170,7 +170,7 @@ namespace PersonalOrganizer
                 //Is the column a memo field and is the field not empty?
                 //Assign the appropriate image in that cell
                 //Same for the picture fields
-                if (((Column)myDb.Columns[e.ColumnIndex]).ColumnType == Column.DataType.Memo)
+                if (myDb.Columns[e.ColumnIndex].ColumnType == Column.DataType.Memo)
                 {
                     // The tests are ordered so the row lookup runs only when the index is inside
                     // the table. The grid's new-record row has an index equal to Rows.Count.
@@ -179,7 +179,7 @@ namespace PersonalOrganizer
                     else
                         e.Value = memoIcon;
                 }
-                else if (((Column)myDb.Columns[e.ColumnIndex]).ColumnType == Column.DataType.Picture)
+                else if (myDb.Columns[e.ColumnIndex].ColumnType == Column.DataType.Picture)
                 {
                     if (newRow || myTable.Rows.Count == 0 || e.RowIndex >= myTable.Rows.Count)
                         e.Value = noPictureIcon;
@@ -199,13 +199,13 @@ namespace PersonalOrganizer
                 }
                 else //Backround is white when not selected
                 {
-                    e.CellStyle.BackColor = cellDefaut;
+                    e.CellStyle.BackColor = cellDefault;
                 }
 
                 //Highlight the backround for any marked rows.
                 if (markedRows.Contains(e.RowIndex))
                 {
-                    e.CellStyle.BackColor = cellSelectedErrorColor;
+                    e.CellStyle.BackColor = markedRowColor;
                 }
             }
             catch (Exception ex)
@@ -218,7 +218,7 @@ namespace PersonalOrganizer
         private void dataGridView1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             //if the columns is not some form of text, sort option is not avilable
-            Column.DataType fieldType = ((ciDatabase.Column)myDb.Columns[e.ColumnIndex]).ColumnType;
+            Column.DataType fieldType = myDb.Columns[e.ColumnIndex].ColumnType;
             // Picture and memo columns cannot be sorted, so clicks on their headers are ignored.
             if (fieldType != Column.DataType.Picture &&  fieldType != Column.DataType.Memo)
 
@@ -228,14 +228,14 @@ namespace PersonalOrganizer
                 if (sortCol != e.ColumnIndex)
                 {
                     sortCol = e.ColumnIndex;
-                    sortSwitch = true;
+                    sortAscending = true;
                 }
                 else
                 {
-                    sortSwitch = !sortSwitch;
+                    sortAscending = !sortAscending;
                 }
 
-                SortData(sortCol, sortSwitch);
+                SortData(sortCol, sortAscending);
             }
         }
 
@@ -292,7 +292,6 @@ namespace PersonalOrganizer
             refreshCustomControls();
             updateRecordNavigation();
             changesSaved = false;
-            Console.WriteLine("2");
         }
         #endregion
 
@@ -325,19 +324,19 @@ namespace PersonalOrganizer
         /***************Events from the Image and Memo Controls  ****************/
         #region PictureControl Events==========================================================
         //Load the image when the coordinates change
-        private void pictureControl1_OnCellCoordinatesChange(object PictureControl, CellCoordinatesChagedEventArgs myCCCEA)
+        private void pictureControl1_OnCellCoordinatesChange(object sender, CellCoordinatesChagedEventArgs e)
         {
             pictureControl1.Clear();
             DataTable myTable = (DataTable)dataGridView1.DataSource;
 
             //Just incase table is empty
-            if (myCCCEA.NewCellCoordinates.Y < myTable.Rows.Count)
+            if (e.NewCellCoordinates.Y < myTable.Rows.Count)
             {
                 //For new rows do not populate the picture control
-                if (myTable.Rows[myCCCEA.NewCellCoordinates.Y].RowState != DataRowState.Detached)
+                if (myTable.Rows[e.NewCellCoordinates.Y].RowState != DataRowState.Detached)
                 {
                     //Get the picture from the Database in a generic object
-                    object myImage = ((DataTable)dataGridView1.DataSource).Rows[myCCCEA.NewCellCoordinates.Y][myCCCEA.NewCellCoordinates.X];
+                    object myImage = myTable.Rows[e.NewCellCoordinates.Y][e.NewCellCoordinates.X];
 
                     //Load the picture
                     if (myImage != null && myImage.GetType() != System.DBNull.Value.GetType())
@@ -351,15 +350,15 @@ namespace PersonalOrganizer
 
         #region Memo Control Events=============================================================
 
-        private void memoControl1_OnCellCoordinatesChange(object MemoControl, CellCoordinatesChagedEventArgs myCCCEA)
+        private void memoControl1_OnCellCoordinatesChange(object sender, CellCoordinatesChagedEventArgs e)
         {            
             memoControl1.Clear();
             DataTable myTable = (DataTable)dataGridView1.DataSource;
 
             // A row index past the table leaves the memo cleared.
-            if (myCCCEA.NewCellCoordinates.Y < myTable.Rows.Count)
+            if (e.NewCellCoordinates.Y < myTable.Rows.Count)
             {
-                memoControl1.Text = myTable.Rows[myCCCEA.NewCellCoordinates.Y][myCCCEA.NewCellCoordinates.X].ToString();
+                memoControl1.Text = myTable.Rows[e.NewCellCoordinates.Y][e.NewCellCoordinates.X].ToString();
             }
             return;
         }
@@ -368,20 +367,18 @@ namespace PersonalOrganizer
 
         #region Custom Control Change Events=================================================
         //This commited the value chaged in the Picture Control
-        private void pictureControl1_OnPictureChange(object PictureControl, PictureChangedEventArgs myPCEA)
+        private void pictureControl1_OnPictureChange(object sender, PictureChangedEventArgs e)
         {
-            Image myImage = myPCEA.NewImage;
             // A picture change is written to the cell the picture control points at. That may add
             // a row and marks the form unsaved.
-            commitValue(pictureControl1.CellCoordinates.X, pictureControl1.CellCoordinates.Y, myImage);
+            commitValue(pictureControl1.CellCoordinates.X, pictureControl1.CellCoordinates.Y, e.NewImage);
         }
 
         //This commited the value chaged in the Memo Control
-        private void memoControl1_OnMemoChange(object MemoControl, MemoChangedEventArgs myMCEA)
+        private void memoControl1_OnMemoChange(object sender, MemoChangedEventArgs e)
         {
-            string myMemo = memoControl1.Text;
             // A memo change is committed the same way, using the memo control's own coordinates.
-            commitValue(memoControl1.CellCoordinates.X, memoControl1.CellCoordinates.Y, myMemo);
+            commitValue(memoControl1.CellCoordinates.X, memoControl1.CellCoordinates.Y, memoControl1.Text);
         }
         #endregion
         //Called to update the custom controls
@@ -592,7 +589,7 @@ namespace PersonalOrganizer
                 // Widths below 20 are stored as 20. For example, a column 12 pixels wide is saved
                 // with width 20.
                 if (myCol.Width < 20) width = 20;
-                ((ciDatabase.Column)myDb.Columns[myCol.Index]).GridColumnWidth = width;
+                myDb.Columns[myCol.Index].GridColumnWidth = width;
             }
             // Validate ends any pending cell validation first. EndEdit then pushes the edited
             // value into the bound table before a save or sort reads it.
@@ -733,8 +730,7 @@ namespace PersonalOrganizer
         {
             if (dataGridView1.RowCount > 0 && dataGridView1.CurrentCell.RowIndex > 0)
             {
-                int myPrevRow = dataGridView1.CurrentCell.RowIndex - 1;
-                dataGridView1.CurrentCell = dataGridView1[0, myPrevRow];
+                dataGridView1.CurrentCell = dataGridView1[0, dataGridView1.CurrentCell.RowIndex - 1];
             }
             updateRecordNavigation();
         }
@@ -745,8 +741,7 @@ namespace PersonalOrganizer
             // Stops at RowCount - 2 so Next never lands on the new-record row.
             if (dataGridView1.RowCount > 0 && dataGridView1.CurrentCell.RowIndex < dataGridView1.RowCount - 2)
             {
-                int myNextRow = dataGridView1.CurrentCell.RowIndex + 1;
-                dataGridView1.CurrentCell = dataGridView1[0, myNextRow];
+                dataGridView1.CurrentCell = dataGridView1[0, dataGridView1.CurrentCell.RowIndex + 1];
             }
             updateRecordNavigation();
         }
@@ -796,8 +791,7 @@ namespace PersonalOrganizer
         //Validates a single cell value and sets its error text. Returns true if valid, false if invalid
         private bool validateCell(int columnIndex, int rowIndex, string value)
         {
-            Point newPoint = new Point(columnIndex, rowIndex);
-            Column column = (Column)myDb.Columns[columnIndex];
+            Column column = myDb.Columns[columnIndex];
 
             //Exlude picture and memo values for validation
             if (column.ColumnType == Column.DataType.Picture || column.ColumnType == Column.DataType.Memo)
@@ -826,7 +820,7 @@ namespace PersonalOrganizer
             switch (column.ColumnType)
             {
                 case Column.DataType.Currency: //$990.99
-                    if (!float.TryParse(value.ToString(), out fValue))
+                    if (!float.TryParse(value, out fValue))
                     {
                         dataGridView1[columnIndex, rowIndex].ErrorText = "Invalid curency value.  Example: 1299.99";
                         return false;  //Value is not valid
@@ -835,7 +829,7 @@ namespace PersonalOrganizer
                         dataGridView1[columnIndex, rowIndex].ErrorText = "";
                     break;
                 case Column.DataType.Date:
-                    if (!DateTime.TryParse(value.ToString(), out dtValue))
+                    if (!DateTime.TryParse(value, out dtValue))
                     {
                         dataGridView1[columnIndex, rowIndex].ErrorText = "Invalid date format.  Example: " + DateTime.Now.ToShortDateString();
                         return false;  //Value is not valid
@@ -851,7 +845,7 @@ namespace PersonalOrganizer
                     }
                     break;
                 case Column.DataType.DateTime: //"10/12/2007 09:50 AM"
-                    if (!DateTime.TryParse(value.ToString(), out dtValue))
+                    if (!DateTime.TryParse(value, out dtValue))
                     {
                         dataGridView1[columnIndex, rowIndex].ErrorText = "Invalid date/time format.  Example: " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
                         return false;  //Value is not valid
@@ -866,7 +860,7 @@ namespace PersonalOrganizer
                     }
                     break;
                 case Column.DataType.Float:
-                    if (!float.TryParse(value.ToString(), out fValue))
+                    if (!float.TryParse(value, out fValue))
                     {
                         dataGridView1[columnIndex, rowIndex].ErrorText = "Invalid floating point number.  Example: 3.1415926";
                         return false;  //Value is not valid
@@ -884,7 +878,7 @@ namespace PersonalOrganizer
                         dataGridView1[columnIndex, rowIndex].ErrorText = "";
                     break;
                 case Column.DataType.Number:  //999
-                    if (!long.TryParse(value.ToString(), out lValue))
+                    if (!long.TryParse(value, out lValue))
                     {
                         dataGridView1[columnIndex, rowIndex].ErrorText = "Invalid number.  Example: 56";
                         return false;  //Value is not valid
@@ -893,7 +887,7 @@ namespace PersonalOrganizer
                         dataGridView1[columnIndex, rowIndex].ErrorText = "";
                     break;
                 case Column.DataType.Time:
-                    if (!DateTime.TryParse(value.ToString(), out dtValue))
+                    if (!DateTime.TryParse(value, out dtValue))
                     {
                         dataGridView1[columnIndex, rowIndex].ErrorText = "Invalid date/time format.  Example: " + DateTime.Now.ToShortTimeString();
                         return false;  //Value is not valid
@@ -977,10 +971,9 @@ namespace PersonalOrganizer
         }
 
         //Sorted by mathcing column of database and then validate
-        public void SortData(int columnIndex, bool assending)
+        public void SortData(int columnIndex, bool ascending)
         {            
             CommitDataGrid();
-            DataTable table = (DataTable)dataGridView1.DataSource;
             // Pending edits are committed and checked first. If the column has any cell with error
             // text, nothing is sorted.
             if (ColumnHasValidationErrors(columnIndex))
@@ -992,7 +985,7 @@ namespace PersonalOrganizer
             // error text belongs to grid cells by position. The side controls reload, since
             // another record now stands at their row.
             SuspendDataGridEvents();
-            myDb.SortDataByColumn(columnIndex, assending);
+            myDb.SortDataByColumn(columnIndex, ascending);
             RevalidateGrid();
             refreshCustomControls();
             ResumeDataGridEvents();
