@@ -815,7 +815,7 @@ namespace PersonalOrganizer
             // The menu is rebuilt from scratch each time so removed or reordered entries do not
             // linger.
             msItemRecentFiles.DropDownItems.Clear();
-            for (int i = 0; i < 5; i++) 
+            for (int i = 0; i < MainSettings.RecentFiles.Length; i++) 
             {
                 // Only non-empty slots of the five recent-file entries get menu items; the names
                 // keep the slot index, so gaps are possible.
@@ -1093,7 +1093,7 @@ namespace PersonalOrganizer
             Database newDB = new Database("test");
             if (newStorage.Encrypted)
             {            
-                bool password = false;
+                bool unlocked = false;
                 int i = 0;
                 // Up to three password attempts are allowed; cancelling the prompt abandons the
                 // open without an error message.
@@ -1104,17 +1104,17 @@ namespace PersonalOrganizer
                     {                        
                         // LoadStorageIntoDatabase returns false for a wrong password, which keeps
                         // the loop going.
-                        password = newDB.LoadStorageIntoDatabase(newStorage, enterPass.Password);                
+                        unlocked = newDB.LoadStorageIntoDatabase(newStorage, enterPass.Password);                
                     }
                     else 
                     {
                         return;
                     }
                     i++;
-                } while( password == false && i < 3);
+                } while( unlocked == false && i < 3);
                 
                 // Reached only when all three attempts failed; the database form is not created.
-                if (i >= 3 && !password) 
+                if (i >= 3 && !unlocked) 
                 {
                     ErrorBox("Unable to unlock database after 3 attempts."); 
                     return;
@@ -1157,27 +1157,27 @@ namespace PersonalOrganizer
             UpdateToolBar();
         }
 
-        public void OpenExample(string templateFile)
+        public void OpenExample(string exampleFile)
         {
-            string usTempFile = MainSettings.SaveFolder + "\\" + templateFile;
-            string stTempFile = Application.StartupPath + "\\examples\\" + templateFile;
+            string userCopy = MainSettings.SaveFolder + "\\" + exampleFile;
+            string bundledFile = Application.StartupPath + "\\examples\\" + exampleFile;
             // A copy already in the save folder is preferred, so edits the user made to an example
             // are kept.
-            if (File.Exists(usTempFile))
+            if (File.Exists(userCopy))
             {
-                loadDb(usTempFile);
+                loadDb(userCopy);
                 return;
             }
             //if the example doesn't exist, then copy it to the User Databases
-            if (File.Exists(stTempFile))
+            if (File.Exists(bundledFile))
             {
                 // The bundled example is copied into the save folder, and this call throws if a
                 // file already exists there; the copy is then the one opened.
-                File.Copy(stTempFile, usTempFile);
-                loadDb(usTempFile);        
+                File.Copy(bundledFile, userCopy);
+                loadDb(userCopy);        
                 return;
             }
-            ErrorBox("Unable to locate " + templateFile);
+            ErrorBox("Unable to locate " + exampleFile);
         }
 
 #endregion
@@ -1270,14 +1270,14 @@ namespace PersonalOrganizer
             // Logging is skipped entirely when turned off in the settings.
             if (MainSettings.LoggingOn)
             {
-                LogFile.WriteToLog(Application.StartupPath + "\\log.txt", text);
+                LogFile.WriteToLog(logFile, text);
             }
         }
         public void WriteToLog(Exception ex) 
         {
             if (MainSettings.LoggingOn)
             {
-                LogFile.WriteToLog(Application.StartupPath + "\\log.txt", ex.Message + "\r\n" + ex.StackTrace);
+                LogFile.WriteToLog(logFile, ex.Message + "\r\n" + ex.StackTrace);
             }
         }
         /// <summary>
@@ -1306,22 +1306,22 @@ namespace PersonalOrganizer
                 bool caseSensitive = searchForm.chBoxCaseSensitive.Checked;
                 bool wholeCell = searchForm.cBoxMatchEntireCell.Checked;
                 int colCount = df.ActiveDatabase.Columns.Count;
-                ArrayList matchedRows = new ArrayList();
+                ArrayList searchedColumns = new ArrayList();
                 string[] searchText = new string[colCount];
-                int cCount = 0;
-                // Criteria rows are matched to database columns in order: cCount only advances
+                int nextColumn = 0;
+                // Criteria rows are matched to database columns in order: nextColumn only advances
                 // when a row's name equals the next expected column, so rows out of column order
                 // are skipped.
                 for (int i = 0; i < searchForm.dgvSearchCriteria.Rows.Count; i++)
                 {
-                    if (searchForm.dgvSearchCriteria[0, i].Value.ToString() == df.ActiveDatabase.Columns[cCount].ToString())
+                    if (searchForm.dgvSearchCriteria[0, i].Value.ToString() == df.ActiveDatabase.Columns[nextColumn].ToString())
                     {
                         string sText = "";
                         if (searchForm.dgvSearchCriteria[1, i].Value != null)
                         {
                             sText = searchForm.dgvSearchCriteria[1, i].Value.ToString();
                         }
-                        // Blank criteria are not added to matchedRows, so they place no
+                        // Blank criteria are not added to searchedColumns, so they place no
                         // restriction on the rows; with every criterion blank, every row is
                         // marked.
                         if (sText != ""){
@@ -1332,14 +1332,14 @@ namespace PersonalOrganizer
                             // The criteria row index i is stored and later used both as the column
                             // index into each data row and as the index into searchText, so both
                             // rely on criteria rows lining up with column positions.
-                            matchedRows.Add(i);
+                            searchedColumns.Add(i);
                             searchText[i] = sText;
                         }
                         else 
                         {
                             searchText[i] = "";
                         }
-                        cCount++;
+                        nextColumn++;
                     }
                 }
                 // A row is marked only if it satisfies every non-blank criterion; the first
@@ -1347,7 +1347,7 @@ namespace PersonalOrganizer
                 for (int i = 0; i < df.ActiveDatabase.Table.Rows.Count; i++)
                 {
                     bool match = true;
-                    foreach (int j in matchedRows) 
+                    foreach (int j in searchedColumns) 
                     {
                         string sText = df.ActiveDatabase.Table.Rows[i][j].ToString();
                         // Case folding is applied to both sides, so with case sensitivity off

@@ -194,7 +194,7 @@ namespace PersonalOrganizer.Sub_Forms
             tBox_ColumnName.Text = selectedColumn.Name;
             tBox_ValidationRule.Text = selectedColumn.ValidationRule;
             tBox_DefaultValue.Text = selectedColumn.DefaultValue;
-            cmBox_Type.SelectedItem = (Column.DataType)selectedColumn.ColumnType;
+            cmBox_Type.SelectedItem = selectedColumn.ColumnType;
             chBox_Required.Checked = selectedColumn.Required;
             chBox_IncludeInReport.Checked = selectedColumn.IncludeInReport;
 
